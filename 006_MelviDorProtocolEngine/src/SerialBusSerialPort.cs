@@ -1,4 +1,6 @@
+using System;
 using System.IO.Ports;
+using System.Threading;
 
 namespace MelviDor.ProtocolEngine
   {
@@ -7,6 +9,13 @@ namespace MelviDor.ProtocolEngine
   /// </summary>
   public class SerialBusSerialPort : SerialPort, ISerialBusAdapter
     {
+    /// <summary>
+    /// Mono never raises SerialPort.DataReceived, so there the adapter raises its own event
+    /// </summary>
+    private static readonly Boolean _IsMono = Type.GetType("Mono.Runtime") != null;
+    private SerialDataReceivedEventHandler _BusDataReceived;
+    private Thread _BusDataReceivedThread;
+
     public SerialBusSerialPort ()
       :base()
       {
@@ -42,16 +51,80 @@ namespace MelviDor.ProtocolEngine
       {
       }
 
+    /// <summary>
+    /// Sets the base port's threshold; Mono's setter throws NotImplementedException, which is
+    /// passed over there
+    /// </summary>
+    public new int ReceivedBytesThreshold
+      {
+      get { return base.ReceivedBytesThreshold; }
+      set
+        {
+        try
+          {
+          base.ReceivedBytesThreshold = value;
+          }
+        catch (NotImplementedException)
+          {
+          }
+        }
+      }
+
     #region ISerialBusAdapter Members
 
     /// <summary>
-    /// Explicit interface members forward to the SerialPort members of the same names, so the
-    /// adapter behaves exactly like the base port.
+    /// Explicit interface members forward to the SerialPort members of the same names. Only
+    /// DataReceived differs under Mono: there a background thread raises it, while the port is
+    /// open, whenever bytes wait to be read.
     /// </summary>
     event System.IO.Ports.SerialDataReceivedEventHandler ISerialBusAdapter.DataReceived
       {
-      add { DataReceived += value; }
-      remove { DataReceived -= value; }
+      add
+        {
+        if (!_IsMono)
+          {
+          DataReceived += value;
+          return;
+          }
+        lock (this)
+          {
+          _BusDataReceived += value;
+          if (_BusDataReceivedThread == null || !_BusDataReceivedThread.IsAlive)
+            {
+            _BusDataReceivedThread = new Thread(_RaiseBusDataReceived) { IsBackground = true };
+            _BusDataReceivedThread.Start();
+            }
+          }
+        }
+      remove
+        {
+        if (!_IsMono)
+          DataReceived -= value;
+        else
+          lock (this)
+            _BusDataReceived -= value;
+        }
+      }
+
+    private void _RaiseBusDataReceived ()
+      {
+      while (IsOpen)
+        {
+        SerialDataReceivedEventHandler handlers = _BusDataReceived;
+        Int32 waiting;
+        try
+          {
+          waiting = BytesToRead;
+          }
+        catch (InvalidOperationException)
+          {
+          // closed meanwhile
+          return;
+          }
+        if (handlers != null && waiting > 0)
+          handlers(this, null);
+        Thread.Sleep(5);
+        }
       }
 
     int ISerialBusAdapter.ReadByte()
