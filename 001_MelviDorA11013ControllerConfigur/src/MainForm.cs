@@ -328,10 +328,10 @@ namespace MelviDor.A11013.ControllerConfigurator
                     var b = _MotorDriverServiceClientProxy.MainContactorSettings;
                     _AcceleratorMode = _MotorDriverServiceClientProxy.AcceleratorMode;
                     textBoxAccelType.Text = _AcceleratorMode.ToString();
-                    // The manual accelerator slider works only in Type2 mode. That is the
+                    // The manual accelerator slider works only in FromExternalBus mode, the
                     // bus-driven choice in buttonAccelType_Click's list.
                     trackBarAccelValSet.Enabled = 
-                        _AcceleratorMode == AcceleratorMode.Type2;
+                        _AcceleratorMode == AcceleratorMode.FromExternalBus;
                 }
                 catch
                 {
@@ -825,7 +825,7 @@ namespace MelviDor.A11013.ControllerConfigurator
                 if (t*TEMPERATURE_TABLE_STEP + TEMPERATURE_TABLE_START == temp)
                     return TEMPERATURE_TABLE_READ((byte)t);
                 else
-                    return (short)(TEMPERATURE_TABLE_READ((byte)t) + (TEMPERATURE_TABLE_READ((byte)t) - TEMPERATURE_TABLE_READ((byte)(t+1))) * (temp - (t*TEMPERATURE_TABLE_STEP + TEMPERATURE_TABLE_START))/TEMPERATURE_TABLE_STEP);
+                    return (short)(TEMPERATURE_TABLE_READ((byte)t) - (TEMPERATURE_TABLE_READ((byte)t) - TEMPERATURE_TABLE_READ((byte)(t+1))) * (temp - (t*TEMPERATURE_TABLE_STEP + TEMPERATURE_TABLE_START))/TEMPERATURE_TABLE_STEP);
          }
 
         /// <summary>
@@ -1122,14 +1122,13 @@ namespace MelviDor.A11013.ControllerConfigurator
                 comboEditBox.comboBoxItems.Items.Add("16 kHz");
                 comboEditBox.comboBoxItems.Items.Add("12 kHz");
                 comboEditBox.comboBoxItems.Items.Add("8 kHz");
-                // The list order must match DriveFrequencys from Frequency32k downward. The read
-                // subtracts Frequency32k, while the write casts the index directly, so both line
-                // up only while Frequency32k is 0.
-                comboEditBox.comboBoxItems.SelectedIndex = (int) _MotorDriverServiceClientProxy.DriveFrequency - (int) DriveFrequencys.Frequency32k; 
+                // The list order must match DriveFrequencys from Df32kHz downward. The read
+                // subtracts Df32kHz and the write adds it back.
+                comboEditBox.comboBoxItems.SelectedIndex = (int) _MotorDriverServiceClientProxy.DriveFrequency - (int) DriveFrequencys.Df32kHz; 
 
                 if(comboEditBox.ShowDialog(this) == DialogResult.OK )
                 {
-                    _MotorDriverServiceClientProxy.DriveFrequency =(DriveFrequencys)comboEditBox.comboBoxItems.SelectedIndex;
+                    _MotorDriverServiceClientProxy.DriveFrequency =(DriveFrequencys)(comboEditBox.comboBoxItems.SelectedIndex + (int) DriveFrequencys.Df32kHz);
                     textBoxFreq.Text = _MotorDriverServiceClientProxy.DriveFrequency.ToString().Substring(2);
                 }
 
@@ -1193,12 +1192,12 @@ namespace MelviDor.A11013.ControllerConfigurator
                 comboEditBox.comboBoxItems.Items.Add("From Accel Input");
                 comboEditBox.comboBoxItems.Items.Add("From External Bus");
 
-                // Modes above Type2 have no entry in the two-item list and are shown as Type1 to
-                // keep SelectedIndex in range.
+                // Modes above FromExternalBus have no entry in the two-item list and are shown as
+                // FromAccelInput to keep SelectedIndex in range.
                 int at = (int)_MotorDriverServiceClientProxy.AcceleratorMode;
-                if(at > (int)AcceleratorMode.Type2)
+                if(at > (int)AcceleratorMode.FromExternalBus)
                 {
-                    at = (int)AcceleratorMode.Type1;
+                    at = (int)AcceleratorMode.FromAccelInput;
                 }
                 
                 comboEditBox.comboBoxItems.SelectedIndex = at; 
@@ -1209,7 +1208,7 @@ namespace MelviDor.A11013.ControllerConfigurator
                     _AcceleratorMode = _MotorDriverServiceClientProxy.AcceleratorMode;
                     textBoxAccelType.Text = _AcceleratorMode.ToString();
 
-                    trackBarAccelValSet.Enabled = _AcceleratorMode == AcceleratorMode.Type2;
+                    trackBarAccelValSet.Enabled = _AcceleratorMode == AcceleratorMode.FromExternalBus;
                 }
 
                 Thread.Sleep(500);

@@ -25,24 +25,25 @@ namespace MelviDor.A11013
         /// Created once per port and bound to that port object; Reconnect reopens the same port and
         /// keeps this processor.
         /// </summary>
-        private SerialPortProcessor _SerialPortProcessor;
+        private SerialBusProcessor _SerialPortProcessor;
 
 
         public MotorDriverServiceClientProxy(string portName)
         {
             // The port is opened inside _CreateSerialPort, so the constructor throws if the port
             // is missing or already in use, and no instance is created.
-            Port = _CreateSerialPort(portName);
-            _SerialPortProcessor = new SerialPortProcessor(Port, EmkAddr.LocalMVC);
+            SerialBusSerialPort port = _CreateSerialPort(portName);
+            Port = port;
+            _SerialPortProcessor = new SerialBusProcessor(port, EmkAddr.LocalMVC);
         }
 
-        private static SerialPort _CreateSerialPort(string comPort)
+        private static SerialBusSerialPort _CreateSerialPort(string comPort)
         {
-            SerialPort port;
+            SerialBusSerialPort port;
 
             // Line settings fixed at 19200 baud, 8 data bits, no parity, two stop bits; both ends
             // must agree or every answer fails the type checks below.
-            port = new SerialPort(comPort, 19200, Parity.None, 8, StopBits.Two);
+            port = new SerialBusSerialPort(comPort, 19200, Parity.None, 8, StopBits.Two);
             // 500 ms per read or write bounds how long a single property access can block on a
             // silent drive.
             port.ReadTimeout = 500;

@@ -212,6 +212,15 @@ namespace MelviDor.A11013.Interfaces
     }
 
     /// <summary>
+    /// Адреса устройств на шине
+    /// </summary>
+    public static class EmkAddr
+    {
+        /// <summary>Адрес контроллера двигателя</summary>
+        public const Byte LocalMVC = 0x10;
+    }
+
+    /// <summary>
     /// Интерфейса, который должен поддерживаться сервером протокола
     /// </summary>
     public interface IMotorDriverService

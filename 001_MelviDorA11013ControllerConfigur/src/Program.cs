@@ -1,0 +1,32 @@
+namespace MelviDor.A11013.ControllerConfigurator
+{
+    using System;
+    using System.Windows.Forms;
+
+    static class Program
+    {
+        /// <summary>
+        /// "-master" shows the max cutoff voltage button, "-developer" shows the max currents
+        /// uncapped.
+        /// </summary>
+        [STAThread]
+        static void Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            MainForm f = new MainForm();
+            for (int i = 0; i < args.Length; i++)
+            {
+                if (string.Compare(args[i], "-master", true) == 0)
+                {
+                    f.MasterMode = true;
+                }
+                else if (string.Compare(args[i], "-developer", true) == 0)
+                {
+                    f.DeveloperMode = true;
+                }
+            }
+            Application.Run(f);
+        }
+    }
+}
