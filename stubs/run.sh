@@ -1,17 +1,18 @@
 #!/usr/bin/env bash
-# Starts a configurator against its device stand-in: builds what it needs, starts a socat pty
-# pair, the stand-in on one end and the program under Mono on the other, with the stubs' library
-# preloaded. Stopping the program stops the rest.
-# Usage: bash stubs/run.sh a11013|a1103 [program arguments]
+# Starts a configurator, or the cell calibration example, against its device stand-in: builds what
+# it needs, starts a socat pty pair, the stand-in on one end and the program under Mono on the
+# other, with the stubs' library preloaded. Stopping the program stops the rest.
+# Usage: bash stubs/run.sh a11013|a1103|calibration [program arguments]
 set -e
 cd "$(dirname "$0")/.."
-device=$1
-shift || true
-case "$device" in
-  a11013) program=001_MelviDorA11013ControllerConfigur/MelviDor.A11013.ControllerConfigurator ;;
-  a1103) program=003_MelviDorA1103Configurator/MelviDor.A1103.Configurator ;;
-  *) echo "usage: bash stubs/run.sh a11013|a1103 [program arguments]" >&2; exit 2 ;;
+case "$1" in
+  a11013) device=a11013 program=001_MelviDorA11013ControllerConfigur/MelviDor.A11013.ControllerConfigurator ;;
+  a1103) device=a1103 program=003_MelviDorA1103Configurator/MelviDor.A1103.Configurator ;;
+  calibration) device=a1103 program=examples/CellCalibration/CellCalibration ;;
+  *) echo "usage: bash stubs/run.sh a11013|a1103|calibration [program arguments]" >&2; exit 2 ;;
 esac
+name=$1
+shift
 gcc -shared -fPIC -o stubs/libptyserial.so stubs/ptyserial.c -ldl
 dotnet build -v q --nologo "$program.csproj"
 dotnet build -v q --nologo stubs/DeviceStandIn/DeviceStandIn.csproj
@@ -23,5 +24,9 @@ while [ ! -e "$dir/host" ] || [ ! -e "$dir/device" ]; do sleep 0.1; done
 export LD_PRELOAD="$PWD/stubs/libptyserial.so"
 mono stubs/DeviceStandIn/bin/Debug/net48/DeviceStandIn.exe "$device" "$dir/device" &
 stand_in_pid=$!
-echo "Type this port into the port box: $dir/host"
+if [ "$name" = calibration ]; then
+  set -- "$dir/host" "$@"
+else
+  echo "Type this port into the port box: $dir/host"
+fi
 mono "$(dirname "$program")/bin/Debug/net48/$(basename "$program").exe" "$@"

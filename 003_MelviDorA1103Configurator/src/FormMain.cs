@@ -1615,51 +1615,51 @@ namespace MelviDor.A1103.Configurator
         {
             try
             {
-                numericUpDownElementAllowDischargeMinVoltage.Value = (decimal)_BatteryBallansingSystemService.GetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ParAllowDischargeMinVoltage);
+                numericUpDownElementAllowDischargeMinVoltage.Value = (decimal)_BatteryBallansingSystemService.GetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementAllowDischargeMinAdcValue);
             }
             catch
             {
             }
             try
             {
-                numericUpDownElementChargedVoltage.Value = (decimal)_BatteryBallansingSystemService.GetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ParChargedVoltage);
+                numericUpDownElementChargedVoltage.Value = (decimal)_BatteryBallansingSystemService.GetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementChargedAdcValue);
             }
             catch
             {
             }
             try
             {
-                numericUpDownElementStartBallancingVoltage.Value = (decimal)_BatteryBallansingSystemService.GetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ParBallansingStartVoltage);
+                numericUpDownElementStartBallancingVoltage.Value = (decimal)_BatteryBallansingSystemService.GetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementStartBallancingAdcValue);
             }
             catch
             {
             }
             try
             {
-                numericUpDownElementEndBallancingVoltage.Value = (decimal)_BatteryBallansingSystemService.GetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ParBallansingEndVoltage);
+                numericUpDownElementEndBallancingVoltage.Value = (decimal)_BatteryBallansingSystemService.GetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementEndBallancingAdcValue);
             }
             catch
             {
             }
             try
             {
-                // The field named EndVoltage is loaded from ParElementMinVoltage, and the Apply
-                // step writes it back to the same parameter.
-                numericUpDownElementEndVoltage.Value = (decimal)_BatteryBallansingSystemService.GetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ParElementMinVoltage);
+                // The EndVoltage box ("Highest level") is loaded from ElementEndAdcValue, and the
+                // Apply step writes it back to the same parameter.
+                numericUpDownElementEndVoltage.Value = (decimal)_BatteryBallansingSystemService.GetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementEndAdcValue);
             }
             catch
             {
             }
             try
             {
-                numericUpDownElementMinVoltage.Value = (decimal)_BatteryBallansingSystemService.GetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ParLowMinVoltage);
+                numericUpDownElementMinVoltage.Value = (decimal)_BatteryBallansingSystemService.GetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementMinElementAdcValue);
             }
             catch
             {
             }
             try
             {
-                numericUpDownWarningVoltage.Value = (decimal)_BatteryBallansingSystemService.GetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ParWarningVoltage);
+                numericUpDownWarningVoltage.Value = (decimal)_BatteryBallansingSystemService.GetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementWarningAdcValue);
             }
             catch
             {
@@ -1683,37 +1683,37 @@ namespace MelviDor.A1103.Configurator
         {
             if (ElementAllowDischargeMinVoltageChanged)
             {
-                _BatteryBallansingSystemService.SetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ParAllowDischargeMinVoltage, (short)numericUpDownElementAllowDischargeMinVoltage.Value);
+                _BatteryBallansingSystemService.SetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementAllowDischargeMinAdcValue, (short)numericUpDownElementAllowDischargeMinVoltage.Value);
             }
 
             if (ElementChargedVoltageChanged)
             {
-                _BatteryBallansingSystemService.SetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ParChargedVoltage, (short)numericUpDownElementChargedVoltage.Value);
+                _BatteryBallansingSystemService.SetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementChargedAdcValue, (short)numericUpDownElementChargedVoltage.Value);
             }
 
             if (ElementStartBallancingVoltageChanged)
             {
-                _BatteryBallansingSystemService.SetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ParBallansingStartVoltage, (short)numericUpDownElementStartBallancingVoltage.Value);
+                _BatteryBallansingSystemService.SetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementStartBallancingAdcValue, (short)numericUpDownElementStartBallancingVoltage.Value);
             }
 
             if (ElementEndBallancingVoltageChanged)
             {
-                _BatteryBallansingSystemService.SetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ParBallansingEndVoltage, (short)numericUpDownElementEndBallancingVoltage.Value);
+                _BatteryBallansingSystemService.SetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementEndBallancingAdcValue, (short)numericUpDownElementEndBallancingVoltage.Value);
             }
 
             if (ElementEndVoltageChanged)
             {
-                _BatteryBallansingSystemService.SetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ParElementMinVoltage, (short)numericUpDownElementEndVoltage.Value);
+                _BatteryBallansingSystemService.SetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementEndAdcValue, (short)numericUpDownElementEndVoltage.Value);
             }
 
             if (ElementMinVoltageChanged)
             {
-                _BatteryBallansingSystemService.SetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ParLowMinVoltage, (short)numericUpDownElementMinVoltage.Value);
+                _BatteryBallansingSystemService.SetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementMinElementAdcValue, (short)numericUpDownElementMinVoltage.Value);
             }
 
             if (ElementWarningVoltageChanged)
             {
-                _BatteryBallansingSystemService.SetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ParWarningVoltage, (short)numericUpDownWarningVoltage.Value);
+                _BatteryBallansingSystemService.SetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementWarningAdcValue, (short)numericUpDownWarningVoltage.Value);
             }
 
             ElementAllowDischargeMinVoltageChanged = false;

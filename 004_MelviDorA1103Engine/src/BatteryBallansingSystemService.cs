@@ -11,11 +11,11 @@ namespace MelviDor.A1103.Engine
 	/// </summary>
 	public class BatteryBallansingSystemService : IBallanserSystemService
 	{
-		private SerialPortProcessor _SerialPortProcessor;
+		private SerialBusProcessor _SerialPortProcessor;
 
 		public BatteryBallansingSystemService(string portName)
 		{
-			_SerialPortProcessor = new SerialPortProcessor(_CreateSerialPort(portName), 1);
+			_SerialPortProcessor = new SerialBusProcessor(_CreateSerialPort(portName), 1);
 			_SerialPortProcessor.ReceivedDataFromDevice += _SerialPortProcessor_ReceivedDataFromDevice;
 		}
 
@@ -49,7 +49,7 @@ namespace MelviDor.A1103.Engine
 			// The method byte returned with the answer decides how the values are read.
 			switch ((InterfaceMetods)buff)
 			{
-				case InterfaceMetods.GetCellInfo:
+				case InterfaceMetods.CellState:
 
 					// Only four values are checked, yet five are required; a four-value frame
 					// throws even though the fifth is read as optional below.
@@ -84,7 +84,7 @@ namespace MelviDor.A1103.Engine
 
 					return true;
 
-				case InterfaceMetods.GetBmsState:
+				case InterfaceMetods.BmsState:
 
 					// The frame is parsed only when someone is subscribed, so a malformed BMS
 					// frame throws only while a handler is attached.
@@ -173,7 +173,7 @@ namespace MelviDor.A1103.Engine
 		{
 			get
 			{
-				var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.Version);
+				var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.VersionGet);
 
 				// No null check here, unlike the other queries, so a missing answer fails on
 				// res.Length instead of throwing InvalidOperationException.
@@ -207,7 +207,7 @@ namespace MelviDor.A1103.Engine
 
 		public bool SetProgrammingMode(bool programmingMode)
 		{
-			var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.SetProgrammingModet, programmingMode);
+			var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.SetProgrammingMode, programmingMode);
 
 			if (res == null)
 			{
@@ -223,7 +223,7 @@ namespace MelviDor.A1103.Engine
 
 		public BmsInfo GetBmsInfo()
 		{
-			var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.GetBmsState);
+			var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.BmsState);
 
 			if (res == null)
 			{
@@ -235,7 +235,7 @@ namespace MelviDor.A1103.Engine
 
 		public InputSources GetInputSource(byte chNum)
 		{
-			var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.GetInputSource, chNum);
+			var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.GetInputChannellSource, chNum);
 			// Getters require exactly one value, whereas several setters accept extra trailing
 			// values.
 			if (res == null || res.Length != 1 || !(res[0] is byte))
@@ -247,7 +247,7 @@ namespace MelviDor.A1103.Engine
 
 		public bool SetInputSource(byte chNum, InputSources inpSource)
 		{
-			var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.SetInputSource, chNum, (byte)inpSource);
+			var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.SetInputChannellSource, chNum, (byte)inpSource);
 			if (res == null || res.Length != 1 || !(res[0] is bool))
 			{
 				throw new InvalidOperationException();
@@ -257,7 +257,7 @@ namespace MelviDor.A1103.Engine
 
 		public OutputSources GetOutputSource(byte chNum)
 		{
-			var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.GetOutputSource, chNum);
+			var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.GetOutputChannellSource, chNum);
 			if (res == null || res.Length != 1 || !(res[0] is byte))
 			{
 				throw new InvalidOperationException();
@@ -267,7 +267,7 @@ namespace MelviDor.A1103.Engine
 
 		public bool SetOutputSource(byte chNum, OutputSources outpSource)
 		{
-			var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.SetOutputSource, chNum, (byte)outpSource);
+			var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.SetOutputChannellSource, chNum, (byte)outpSource);
 			if (res == null || res.Length != 1 || !(res[0] is bool))
 			{
 				throw new InvalidOperationException();
@@ -417,7 +417,7 @@ namespace MelviDor.A1103.Engine
 		/// </summary>
 		public short GetParameter(GlobalSettingsParameterNames paramName)
 		{
-			var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.GetParameter, (byte)paramName);
+			var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.GetParameterShort, (byte)paramName);
 
 			if (res == null)
 			{
@@ -433,7 +433,7 @@ namespace MelviDor.A1103.Engine
 
 		public bool SetParameter(GlobalSettingsParameterNames paramName, short paramValue)
 		{
-			var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.SetParameter, (byte)paramName, paramValue);
+			var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.SetParameterShort, (byte)paramName, paramValue);
 
 			if (res == null)
 			{
@@ -449,7 +449,7 @@ namespace MelviDor.A1103.Engine
 
 		public bool SetCellVoltage(byte cellNo, short cellVoltage)
 		{
-			var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.SetCellVoltage, cellNo, cellVoltage);
+			var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.SetCellVoltageAdc, cellNo, cellVoltage);
 
 			if (res == null)
 			{
@@ -481,7 +481,7 @@ namespace MelviDor.A1103.Engine
 
 		public bool EnableOutput(byte outPutN, bool turnOn)
 		{
-			var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.EnableOutput, outPutN, turnOn);
+			var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.EnableOutputN, outPutN, turnOn);
 
 			if (res == null)
 			{

@@ -1,4 +1,5 @@
 using System.IO.Ports;
+using MelviDor.A1103.Interfaces;
 using MelviDor.ProtocolEngine;
 
 namespace MelviDor.A1103.Engine
@@ -11,10 +12,10 @@ namespace MelviDor.A1103.Engine
     {
         public CellCalibrationService(string portName)
         {
-            _SerialPortProcessor = new SerialPortProcessor(_CreateSerialPort(portName), 1);
+            _SerialPortProcessor = new SerialBusProcessor(_CreateSerialPort(portName), 1);
         }
 
-        private SerialPortProcessor _SerialPortProcessor{ get; set; }
+        private SerialBusProcessor _SerialPortProcessor{ get; set; }
 
         /// <summary>
         /// Fire-and-forget: no answer is awaited, so a rejected calibration is not reported to the
@@ -22,16 +23,16 @@ namespace MelviDor.A1103.Engine
         /// </summary>
         public void CalibrateCell(byte cellNo, short delta)
         {
-            _SerialPortProcessor.Invoke((byte) BufferMethods.CalibrateCell, cellNo, delta);
+            _SerialPortProcessor.Invoke((byte) InterfaceMetods.CellCalibrate, cellNo, delta);
         }
 
         public void SetLastModule()
         {
-            _SerialPortProcessor.Invoke((byte) BufferMethods.SetCalibrationLastModule, true);
+            _SerialPortProcessor.Invoke((byte) InterfaceMetods.SetIsLastModule, true);
         }
-        private static SerialPort _CreateSerialPort(string comPort)
+        private static SerialBusSerialPort _CreateSerialPort(string comPort)
         {
-            var port = new SerialPort(comPort, 19200, Parity.None, 8, StopBits.Two)
+            var port = new SerialBusSerialPort(comPort, 19200, Parity.None, 8, StopBits.Two)
                            {
                                Handshake = Handshake.RequestToSend,
                                ReadTimeout = 200,

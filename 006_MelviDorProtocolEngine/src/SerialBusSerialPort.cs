@@ -121,6 +121,11 @@ namespace MelviDor.ProtocolEngine
           // closed meanwhile
           return;
           }
+        catch (System.IO.IOException)
+          {
+          // the device is gone
+          return;
+          }
         if (handlers != null && waiting > 0)
           handlers(this, null);
         Thread.Sleep(5);
