@@ -78,21 +78,14 @@ namespace DeviceStandIn
         public void Run()
         {
             new Thread(_Report) { IsBackground = true }.Start();
-            while (true)
+            _Link.Serve(typeof(InterfaceMetods), (metod, args) =>
             {
-                byte metod;
-                var args = _Link.Receive(out metod);
-                if (args == null)
-                    continue;
-                DeviceLink.Print((InterfaceMetods)metod, args);
                 lock (this)
                 {
                     _LastRequest = DateTime.Now;
-                    var answer = _Answer((InterfaceMetods)metod, args);
-                    if (answer != null)
-                        _Link.Send(metod, answer);
+                    return _Answer((InterfaceMetods)metod, args);
                 }
-            }
+            });
         }
 
         private void _Report()

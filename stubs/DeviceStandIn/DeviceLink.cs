@@ -24,11 +24,22 @@ namespace DeviceStandIn
         }
 
         /// <summary>
-        /// The next request, or null when none came within the read timeout.
+        /// Answers requests for as long as the process runs: prints each one, named after the
+        /// metods enum, and sends back the values that answer gives, if any.
         /// </summary>
-        public object[] Receive(out byte metod)
+        public void Serve(Type metods, Func<byte, object[], object[]> answer)
         {
-            return _Processor.WaitAnswer(out metod);
+            while (true)
+            {
+                byte metod;
+                var args = _Processor.WaitAnswer(out metod);
+                if (args == null)
+                    continue;
+                Console.WriteLine("{0:HH:mm:ss.fff} {1}({2})", DateTime.Now, Enum.ToObject(metods, metod), string.Join(", ", args));
+                var values = answer(metod, args);
+                if (values != null)
+                    Send(metod, values);
+            }
         }
 
         public void Send(byte metod, params object[] args)
@@ -39,11 +50,6 @@ namespace DeviceStandIn
                 _Port.Write(_Frame.ToArray(), 0, _Frame.Count);
                 _Frame.Clear();
             }
-        }
-
-        public static void Print(object metod, object[] args)
-        {
-            Console.WriteLine("{0:HH:mm:ss.fff} {1}({2})", DateTime.Now, metod, string.Join(", ", args));
         }
 
         event SerialDataReceivedEventHandler ISerialBusAdapter.DataReceived

@@ -81,17 +81,7 @@ namespace DeviceStandIn
 
         public void Run()
         {
-            while (true)
-            {
-                byte metod;
-                var args = _Link.Receive(out metod);
-                if (args == null)
-                    continue;
-                DeviceLink.Print((InterfaceMetods)metod, args);
-                var answer = Answer((InterfaceMetods)metod, args);
-                if (answer != null)
-                    _Link.Send(metod, answer);
-            }
+            _Link.Serve(typeof(InterfaceMetods), (metod, args) => Answer((InterfaceMetods)metod, args));
         }
 
         /// <summary>The accelerator reading: the bus value in FromExternalBus mode, else the input.</summary>
