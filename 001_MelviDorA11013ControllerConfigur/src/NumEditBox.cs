@@ -8,8 +8,6 @@ namespace MelviDor.A11013.ControllerConfigurator
     /// </summary>
     public partial class NumEditBox : Form
     {
-        private int _Value;
-
         public NumEditBox()
         {
             InitializeComponent();
@@ -21,11 +19,7 @@ namespace MelviDor.A11013.ControllerConfigurator
             set { labelCaption.Text = value; Text = value; }
         }
 
-        public int Value
-        {
-            get { return _Value; }
-            set { _Value = value; }
-        }
+        public int Value { get; set; }
 
         public int MinValue { get; set; }
 
@@ -39,12 +33,12 @@ namespace MelviDor.A11013.ControllerConfigurator
         {
             numericUpDownValue.Minimum = MinValue;
             numericUpDownValue.Maximum = MaxValue;
-            numericUpDownValue.Value = Math.Max(MinValue, Math.Min(MaxValue, _Value));
+            numericUpDownValue.Value = Math.Max(MinValue, Math.Min(MaxValue, Value));
         }
 
         private void buttonOk_Click(object sender, EventArgs e)
         {
-            _Value = (int)numericUpDownValue.Value;
+            Value = (int)numericUpDownValue.Value;
         }
     }
 }
