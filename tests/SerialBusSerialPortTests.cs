@@ -1,6 +1,7 @@
 using System;
 using System.IO.Ports;
 using System.Threading;
+using System.Threading.Tasks;
 using MelviDor.ProtocolEngine;
 using Xunit;
 
@@ -63,6 +64,19 @@ namespace MelviDor.Tests
             device.Invoke(5, (byte)1);
 
             Assert.True(received.Wait(3000));
+        }
+
+        [Fact]
+        public void WaitAnswerEndsWithNullWhenTheFarEndHangsUp()
+        {
+            var host = new SerialBusProcessor(_HostPort, 3);
+            _HostPort.ReadTimeout = 60000;
+            _Pty.Dispose();
+
+            var wait = Task.Run(() => host.WaitAnswer());
+
+            Assert.True(wait.Wait(5000));
+            Assert.Null(wait.Result);
         }
     }
 }

@@ -135,8 +135,12 @@ namespace MelviDor.ProtocolEngine
     int ISerialBusAdapter.ReadByte()
       {
       // SerialPort.ReadByte blocks until a byte arrives or ReadTimeout passes; a timeout throws,
-      // which WaitAnswer treats as failure.
-      return ReadByte();
+      // which WaitAnswer treats as failure. Mono returns -1 at once, again and again, once the
+      // far end of the port has hung up; that is a failure too.
+      int b = ReadByte();
+      if (b < 0)
+        throw new System.IO.IOException("The device has hung up.");
+      return b;
       }
 
     void ISerialBusAdapter.Write(byte[] b, int e, int p)
