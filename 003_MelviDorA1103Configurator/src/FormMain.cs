@@ -1592,13 +1592,16 @@ namespace MelviDor.A1103.Configurator
 
         /// <summary>
         /// The Levels page is open only while editing. Otherwise focus is sent back to the Main
-        /// page, and entering the page while editing reloads values from the device.
+        /// page, and entering the page while editing reloads values from the device. Mono raises
+        /// Enter again on every focus move inside the page; those moves do not reload, or an edit
+        /// would be read back over before Apply.
         /// </summary>
         private void tabPageLevels_Enter(object sender, EventArgs e)
         {
             if (EditingMode)
             {
-                _UpdateLevelsValuesFromDevice();
+                if (!tabPageLevels.Contains(ActiveControl))
+                    _UpdateLevelsValuesFromDevice();
             }
             else
             {
