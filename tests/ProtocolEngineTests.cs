@@ -125,6 +125,32 @@ namespace MelviDor.Tests
             Assert.Equal(0, metod);
         }
 
+        [Fact]
+        public void ReplyOfUnknownTypeThrowsAndLaterDataIsReportedAgain()
+        {
+            var bus = new KeepingBus();
+            var processor = new SerialBusProcessor(bus, 7);
+            int reported = 0;
+            processor.ReceivedDataFromDevice += () => reported++;
+            foreach (var b in Frame(7, 3, 1, 9, 0))
+                bus.Incoming.Enqueue(b);
+
+            Assert.Throws<NotImplementedException>(() => processor.InvokeAndWaitAnswer(3));
+            bus.Feed(Frame(7, 3, 0));
+
+            Assert.Equal(1, reported);
+        }
+
+        /// <summary>
+        /// A bus whose bytes stay when a request is sent, as if the reply came at once.
+        /// </summary>
+        private class KeepingBus : MemoryBus, ISerialBusAdapter
+        {
+            void ISerialBusAdapter.DiscardInBuffer()
+            {
+            }
+        }
+
         /// <summary>
         /// A device that answers every frame with the same frame, raising DataReceived as it does.
         /// </summary>

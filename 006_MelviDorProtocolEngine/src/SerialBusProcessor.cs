@@ -96,16 +96,20 @@ namespace MelviDor.ProtocolEngine
     /// <returns>Answer data that have been received</returns>
     public Object[] InvokeAndWaitAnswer (ref Byte metodNum, params Object[] args)
       {
-      // If WaitAnswer throws, for example on an unknown argument type, the flag stays true and
-      // later unsolicited data is no longer reported.
+      // The flag is cleared even when Invoke or WaitAnswer throws, for example on an unknown
+      // argument type, so later unsolicited data is still reported.
       _WaitAnswer = true;
-      //send invoke
-      Invoke(metodNum, args);
-      //get data
-      Object[] obj = WaitAnswer(out metodNum);
-      _WaitAnswer = false;
-
-      return obj;
+      try
+        {
+        //send invoke
+        Invoke(metodNum, args);
+        //get data
+        return WaitAnswer(out metodNum);
+        }
+      finally
+        {
+        _WaitAnswer = false;
+        }
       }
 
     /// <summary>
@@ -124,8 +128,8 @@ namespace MelviDor.ProtocolEngine
 
       foreach (Object obj in args)
         {
-        // Only these six types are encoded; an argument of any other type, or null, is skipped
-        // silently and the device gets fewer arguments.
+        // Only these six types are encoded; an argument of any other type, or null, throws
+        // rather than reaching the device as a frame with fewer arguments.
         if (obj is Byte)
           _SendMetodHost.AddArgumentByte((Byte)obj);
         else if (obj is Int16)
@@ -138,6 +142,8 @@ namespace MelviDor.ProtocolEngine
           _SendMetodHost.AddArgumentUint((UInt32)obj);
         else if (obj is Boolean)
           _SendMetodHost.AddArgumentBool((Boolean)obj);
+        else
+          throw new ArgumentException("Argument type is not supported by the protocol", "args");
         }
 
       Byte[] commandData = null;
