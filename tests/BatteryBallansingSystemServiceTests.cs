@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
+using System.IO.Ports;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using MelviDor.A1103.Engine;
 using MelviDor.A1103.Interfaces;
+using MelviDor.ProtocolEngine;
 using Xunit;
 
 namespace MelviDor.Tests
@@ -93,7 +96,8 @@ namespace MelviDor.Tests
         public void CalibrationAndSwitchesShowInTheNextReports()
         {
             Assert.True(_Service.SetCellVoltage(0, 3700));
-            new CellCalibrationService(_StandIn.Port).CalibrateCell(1, 25);
+            using (var calibration = new CellCalibrationService(_StandIn.Port))
+                calibration.CalibrateCell(1, 25);
             Assert.True(_Service.TurnBallancingChannel(2, true));
             Assert.True(_Service.EnableOutput(1, true));
             Assert.False(_Service.SetCellVoltage(8, 3700));
@@ -118,6 +122,32 @@ namespace MelviDor.Tests
                 var service = new BatteryBallansingSystemService(pty.HostEnd);
 
                 Assert.Throws<InvalidOperationException>(() => service.Ping());
+            }
+        }
+
+        [Fact]
+        public void CellReportWithoutBallancerThermoIsReported()
+        {
+            using (var pty = new PtyPair())
+            {
+                var service = new BatteryBallansingSystemService(pty.HostEnd);
+                var reported = new TaskCompletionSource<CellInfo>();
+                service.CellStateChanged += cell => reported.TrySetResult(cell);
+                var device = new SerialBusSerialPort(pty.DeviceEnd, 19200, Parity.None, 8, StopBits.Two);
+                device.Open();
+                try
+                {
+                    new SerialBusProcessor(device, 1).Invoke((byte)InterfaceMetods.CellState, (byte)2, (byte)CellStates.Ballancing, (short)3650, (short)240);
+
+                    Assert.True(reported.Task.Wait(5000));
+                    var info = reported.Task.Result;
+                    Assert.Equal(new object[] { (byte)2, CellStates.Ballancing, (short)3650, (short)240, (short)0, (byte)1 },
+                        new object[] { info.No, info.State, info.Voltage, info.Thermo, info.ThermoBallancer, info.Version });
+                }
+                finally
+                {
+                    device.Close();
+                }
             }
         }
     }

@@ -51,9 +51,9 @@ namespace MelviDor.A1103.Engine
 			{
 				case InterfaceMetods.CellState:
 
-					// Only four values are checked, yet five are required; a four-value frame
-					// throws even though the fifth is read as optional below.
-					if (res.Length < 5 || !(res[0] is byte) || !(res[1] is byte) || !(res[2] is short) || !(res[3] is short))
+					// Four values are required; the balancer thermo reading and the version
+					// after them are optional.
+					if (res.Length < 4 || !(res[0] is byte) || !(res[1] is byte) || !(res[2] is short) || !(res[3] is short))
 					{
 						throw new InvalidOperationException();
 					}
@@ -175,8 +175,10 @@ namespace MelviDor.A1103.Engine
 			{
 				var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.VersionGet);
 
-				// No null check here, unlike the other queries, so a missing answer fails on
-				// res.Length instead of throwing InvalidOperationException.
+				if (res == null)
+				{
+					throw new InvalidOperationException();
+				}
 				if (res.Length < 3 || !(res[0] is byte) || !(res[1] is byte) || !(res[2] is byte))
 				{
 					throw new InvalidOperationException();

@@ -1,3 +1,4 @@
+using System;
 using System.IO.Ports;
 using MelviDor.A1103.Interfaces;
 using MelviDor.ProtocolEngine;
@@ -6,14 +7,17 @@ namespace MelviDor.A1103.Engine
 {
     /// <summary>
     /// Sends cell calibration commands over its own serial port, which is opened in the constructor
-    /// and held for the life of the object.
+    /// and held until Dispose closes it.
     /// </summary>
-    public class CellCalibrationService
+    public class CellCalibrationService : IDisposable
     {
         public CellCalibrationService(string portName)
         {
-            _SerialPortProcessor = new SerialBusProcessor(_CreateSerialPort(portName), 1);
+            _Port = _CreateSerialPort(portName);
+            _SerialPortProcessor = new SerialBusProcessor(_Port, 1);
         }
+
+        private SerialBusSerialPort _Port;
 
         private SerialBusProcessor _SerialPortProcessor{ get; set; }
 
@@ -30,6 +34,15 @@ namespace MelviDor.A1103.Engine
         {
             _SerialPortProcessor.Invoke((byte) InterfaceMetods.SetIsLastModule, true);
         }
+
+        /// <summary>
+        /// Closes the port, so that it can be opened again.
+        /// </summary>
+        public void Dispose()
+        {
+            _Port.Close();
+        }
+
         private static SerialBusSerialPort _CreateSerialPort(string comPort)
         {
             var port = new SerialBusSerialPort(comPort, 19200, Parity.None, 8, StopBits.Two)

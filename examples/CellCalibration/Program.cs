@@ -20,9 +20,11 @@ namespace CellCalibration
             byte cellNo = byte.Parse(args[1]);
             short delta = short.Parse(args[2]);
 
-            var calibration = new CellCalibrationService(args[0]);
-            calibration.CalibrateCell(cellNo, delta);
-            calibration.SetLastModule();
+            using (var calibration = new CellCalibrationService(args[0]))
+            {
+                calibration.CalibrateCell(cellNo, delta);
+                calibration.SetLastModule();
+            }
             Console.WriteLine("Cell {0} shifted by {1} mV, module marked as the last one.", cellNo, delta);
 
             var reported = new ManualResetEventSlim();
