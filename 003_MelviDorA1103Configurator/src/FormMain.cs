@@ -1394,15 +1394,15 @@ namespace MelviDor.A1103.Configurator
                         string _voltage = string.Format("{0:F2}", _CellInfo.Voltage / (float)1000);
                         byte _version = _CellInfo.Version;
 
-                        // SetValues fills columns in grid order. Passing null leaves the Edit and
-                        // TurnOn cells unchanged, so a channel switch the user has made is not
-                        // overwritten.
+                        // SetValues fills columns in grid order. The Edit and TurnOn cells get
+                        // their own values back, so the link text and a channel switch the user
+                        // has made are not overwritten.
                         dataGridViewhannels.Rows[_CellInfo.No].SetValues(
                             (_CellInfo.No + 1).ToString(),
                             _voltage,
                             _CellInfo.State.ToString(),
-                            null,
-                            null,
+                            dataGridViewhannels.Rows[_CellInfo.No].Cells[3].Value,
+                            dataGridViewhannels.Rows[_CellInfo.No].Cells[4].Value,
                             _thermo.ToString(),
                             _thermoBallansier.ToString(),
                             _version.ToString()
@@ -1568,8 +1568,8 @@ namespace MelviDor.A1103.Configurator
         }
 
         /// <summary>
-        /// Cancel only leaves programming mode and turns off cell-count editing. The grid columns,
-        /// panel and calibration controls stay editable, and the timer stays stopped.
+        /// Cancel leaves programming mode without writing the cell count, locks the grid columns,
+        /// panel and calibration controls again and restarts the timer, as Commit does.
         /// </summary>
         private void buttonCancel_Click(object sender, EventArgs e)
         {
@@ -1577,6 +1577,18 @@ namespace MelviDor.A1103.Configurator
             buttonCancel.Enabled           = false;
             numericUpDownCellCount.Enabled = false;
             buttonEdit.Text                = Resource.BtnEditNameEdit;
+
+            dataGridViewhannels.Columns[3].ReadOnly = true;
+            dataGridViewhannels.Columns[4].ReadOnly = true;
+
+            numericUpDownCallibrateAll.Enabled     = false;
+            buttonCallibrateAll.Enabled            = false;
+            checkBoxEnableOutput1.Enabled          = false;
+            checkBoxEnableOutput2.Enabled          = false;
+
+            panelEditedParams.Enabled = false;
+
+            timerUdater.Enabled                    = true;
         }
 
         private string LogName {
@@ -1903,18 +1915,22 @@ namespace MelviDor.A1103.Configurator
                 {
                     // The grid row index is used as the cell number. If no reading exists for that
                     // cell yet, the dialog keeps its default value.
-                    formEditCellVoltage.numericUpDownVoltage.Value = (decimal)CellsInfo[(byte)e.RowIndex].Voltage;
+                    lock (CellsInfo)
+                        formEditCellVoltage.numericUpDownVoltage.Value = (decimal)CellsInfo[(byte)e.RowIndex].Voltage;
                 }
                 catch
                 {
                 }
 
 
-                if (formEditCellVoltage.ShowDialog() == DialogResult.OK)
+                using (formEditCellVoltage)
                 {
-                    if (!_BatteryBallansingSystemService.SetCellVoltage((byte)e.RowIndex, (short)formEditCellVoltage.numericUpDownVoltage.Value))
-                        throw new Exception("Cann`t calibrate cell voltage!");
+                    if (formEditCellVoltage.ShowDialog() == DialogResult.OK)
+                    {
+                        if (!_BatteryBallansingSystemService.SetCellVoltage((byte)e.RowIndex, (short)formEditCellVoltage.numericUpDownVoltage.Value))
+                            throw new Exception("Cann`t calibrate cell voltage!");
 
+                    }
                 }
             }
         }
