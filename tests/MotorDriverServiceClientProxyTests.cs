@@ -94,5 +94,12 @@ namespace MelviDor.Tests
             Assert.Equal(26.1f, MainForm.calc_temperature(500));
             Assert.Equal(502, MainForm.calc_adc_from_temperature(260));
         }
+
+        [Fact]
+        public void ReadingsPastTheTableGiveItsHotAndColdEnds()
+        {
+            Assert.Equal(155.0f, MainForm.calc_temperature(10));
+            Assert.Equal(-55.0f, MainForm.calc_temperature(1020));
+        }
     }
 }

@@ -462,7 +462,8 @@ namespace MelviDor.A11013.ControllerConfigurator
                 labelVoltage.Text = _Voltage.ToString() + "(" + _Voltage2.ToString() + ")";
                 // TrackBar.Value throws when the value is outside Minimum..Maximum (±2048 for
                 // currents, 0..1023 for voltage and thermo, 0..6000 for the accelerator). The
-                // catch below then skips every later assignment for that tick.
+                // catch below then skips every later assignment for that tick, so the thermo bar,
+                // which a temperature below zero would leave, is held to its range.
                 trackBarFieldCurrent.Value = _FieldCurrent;
                 label1FieldCurrent.Text = _FieldCurrent.ToString();
                 trackBarCurrent.Value = _Current;
@@ -482,7 +483,7 @@ namespace MelviDor.A11013.ControllerConfigurator
                 label1Thermo.Text = _Thermo.ToString() + "*C";
                 // The temperature is truncated to int for the bar. The label above keeps the
                 // fraction.
-                trackBarThermo.Value = (int)_Thermo;
+                trackBarThermo.Value = Math.Max(trackBarThermo.Minimum, Math.Min(trackBarThermo.Maximum, (int)_Thermo));
                 trackBarVoltage.Value = (int)_Voltage;
                 textBoxVelocity.Text = _Velocity.ToString();
                 if(_LastErrors != null)
@@ -761,7 +762,7 @@ namespace MelviDor.A11013.ControllerConfigurator
             if (adcsum<=val) {
                 if (adcsum<val) {
                                      /* temp is over table range  then return other value*/
-                    return (float)TEMPERATURE_UNDER/10;
+                    return (float)TEMPERATURE_OVER/10;
                 }
                 return (float)(TEMPERATURE_TABLE_START + iright * TEMPERATURE_TABLE_STEP)/10;
             } else {
@@ -770,7 +771,7 @@ namespace MelviDor.A11013.ControllerConfigurator
                 val = TEMPERATURE_TABLE_READ(0);
                 if (adcsum>val) {
                                      /* temp is under table range then return other value */
-                    return (float)TEMPERATURE_OVER;
+                    return (float)TEMPERATURE_UNDER/10;
                 } else if (adcsum==val) {
                     return (float)TEMPERATURE_UNDER/10;
                 }
@@ -831,7 +832,7 @@ namespace MelviDor.A11013.ControllerConfigurator
         /// <summary>
         /// Fires whenever the box text changes. It writes to the controller only when the change
         /// did not come from a read or an edit dialog. Convert.ToInt16 throws on text that is not a
-        /// whole number in the Int16 range.
+        /// whole number in the Int16 range; the flag is cleared all the same, so polling goes on.
         /// </summary>
         private void textBoxVoltageMaxCutoff_TextChanged(object sender, EventArgs e)
         {
@@ -840,9 +841,15 @@ namespace MelviDor.A11013.ControllerConfigurator
                 lock(this)
                 {
                     _UpdatingEditedValues = true;
-                    _MotorDriverServiceClientProxy.VoltageMaxCutoff = (float) Convert.ToInt16(textBoxVoltageMaxCutoff.Text);
-                    Thread.Sleep(500);
-                    _UpdatingEditedValues = false;
+                    try
+                    {
+                        _MotorDriverServiceClientProxy.VoltageMaxCutoff = (float) Convert.ToInt16(textBoxVoltageMaxCutoff.Text);
+                        Thread.Sleep(500);
+                    }
+                    finally
+                    {
+                        _UpdatingEditedValues = false;
+                    }
                 }
             }
         }
