@@ -378,7 +378,7 @@ namespace MelviDor.A11013
                     throw (new InvalidOperationException());
                 // Byte is cast directly; a code with no enum member still gives a numeric value
                 // outside the named states and does not throw.
-                return (MotorDriverServiceStates)((Byte?)ret[0]).Value;
+                return (MotorDriverServiceStates)(Byte)ret[0];
             }
         }
 
@@ -407,14 +407,13 @@ namespace MelviDor.A11013
                 if (ret.Length < 1 || !(ret[0] is Byte))
                     throw (new InvalidOperationException());
                 // Raw byte 4 maps to Df32kHz; unknown codes pass through unchecked.
-                return (DriveFrequencys)((Byte?)ret[0]).Value;
+                return (DriveFrequencys)(Byte)ret[0];
             }
             set
             {
                 // Narrowed to byte because the drive expects one byte for this field; every
                 // defined member fits.
-                byte v = (byte)value;
-                _SerialPortProcessor.Invoke((byte)InterfaceMetods.DriveFrequencySet, v);
+                _SerialPortProcessor.Invoke((byte)InterfaceMetods.DriveFrequencySet, (byte)value);
             }
         }
 
