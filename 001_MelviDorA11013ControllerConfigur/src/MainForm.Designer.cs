@@ -116,7 +116,7 @@ namespace MelviDor.A11013.ControllerConfigurator
             this.buttonTestFieldCurrent = new System.Windows.Forms.Button();
             this.checkBoxInterlock = new System.Windows.Forms.CheckBox();
             this.textBoxFieldWeaking = new System.Windows.Forms.TextBox();
-            this.label21 = new System.Windows.Forms.Label();
+            this.labelFieldWeaking = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.trackBarCurrent)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBarVoltage)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBarAccel)).BeginInit();
@@ -515,7 +515,7 @@ namespace MelviDor.A11013.ControllerConfigurator
             this.buttonVoltageDecrease.TabIndex = 61;
             this.buttonVoltageDecrease.Text = "Change";
             this.buttonVoltageDecrease.UseVisualStyleBackColor = true;
-            this.buttonVoltageDecrease.Click += new System.EventHandler(this.buttonVoltageMin_Click);
+            this.buttonVoltageDecrease.Click += new System.EventHandler(this.buttonVoltageDecrease_Click);
             // 
             // buttonVoltageMin
             // 
@@ -525,7 +525,7 @@ namespace MelviDor.A11013.ControllerConfigurator
             this.buttonVoltageMin.TabIndex = 60;
             this.buttonVoltageMin.Text = "Change";
             this.buttonVoltageMin.UseVisualStyleBackColor = true;
-            this.buttonVoltageMin.Click += new System.EventHandler(this.buttonVoltageCutoff_Click);
+            this.buttonVoltageMin.Click += new System.EventHandler(this.buttonVoltageMin_Click);
             // 
             // buttonAccelOverVal
             // 
@@ -545,7 +545,7 @@ namespace MelviDor.A11013.ControllerConfigurator
             this.buttonAccelMaxVal.TabIndex = 58;
             this.buttonAccelMaxVal.Text = "Change";
             this.buttonAccelMaxVal.UseVisualStyleBackColor = true;
-            this.buttonAccelMaxVal.Click += new System.EventHandler(this.button1_Click);
+            this.buttonAccelMaxVal.Click += new System.EventHandler(this.buttonAccelMaxVal_Click);
             // 
             // buttonAccelMin
             // 
@@ -719,7 +719,7 @@ namespace MelviDor.A11013.ControllerConfigurator
             this.labelMaxCurrent.Size = new System.Drawing.Size(117, 13);
             this.labelMaxCurrent.TabIndex = 20;
             this.labelMaxCurrent.Text = "Максимальный ток %";
-            this.labelMaxCurrent.Click += new System.EventHandler(this.label7_Click);
+            this.labelMaxCurrent.Click += new System.EventHandler(this.labelMaxCurrent_Click);
             // 
             // label6
             // 
@@ -998,15 +998,15 @@ namespace MelviDor.A11013.ControllerConfigurator
             this.textBoxFieldWeaking.Size = new System.Drawing.Size(57, 20);
             this.textBoxFieldWeaking.TabIndex = 41;
             // 
-            // label21
+            // labelFieldWeaking
             // 
-            this.label21.AutoSize = true;
-            this.label21.Location = new System.Drawing.Point(466, 235);
-            this.label21.Name = "label21";
-            this.label21.Size = new System.Drawing.Size(78, 13);
-            this.label21.TabIndex = 40;
-            this.label21.Text = "Ослабл. возб.";
-            this.label21.DoubleClick += new System.EventHandler(this.label21_DoubleClick);
+            this.labelFieldWeaking.AutoSize = true;
+            this.labelFieldWeaking.Location = new System.Drawing.Point(466, 235);
+            this.labelFieldWeaking.Name = "labelFieldWeaking";
+            this.labelFieldWeaking.Size = new System.Drawing.Size(78, 13);
+            this.labelFieldWeaking.TabIndex = 40;
+            this.labelFieldWeaking.Text = "Ослабл. возб.";
+            this.labelFieldWeaking.DoubleClick += new System.EventHandler(this.labelFieldWeaking_DoubleClick);
             // 
             // MainForm
             // 
@@ -1014,7 +1014,7 @@ namespace MelviDor.A11013.ControllerConfigurator
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(876, 562);
             this.Controls.Add(this.textBoxFieldWeaking);
-            this.Controls.Add(this.label21);
+            this.Controls.Add(this.labelFieldWeaking);
             this.Controls.Add(this.checkBoxInterlock);
             this.Controls.Add(this.buttonTestFieldCurrent);
             this.Controls.Add(this.textBoxLastErrors);
@@ -1159,6 +1159,6 @@ namespace MelviDor.A11013.ControllerConfigurator
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemVelocityEdit;
         private System.Windows.Forms.CheckBox checkBoxInterlock;
         private System.Windows.Forms.TextBox textBoxFieldWeaking;
-        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.Label labelFieldWeaking;
     }
 }

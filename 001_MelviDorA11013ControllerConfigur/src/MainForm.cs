@@ -233,10 +233,7 @@ namespace MelviDor.A11013.ControllerConfigurator
                 Trace.WriteLine("Getting TimeStamp");
                 try
                 {
-                    // Only the low 8 bits of TimeStamp are shown.
-                    byte ts = (byte) (_MotorDriverServiceClientProxy.TimeStamp);
-
-                    textBoxTimeStamp.Text =  ts.ToString();
+                    textBoxTimeStamp.Text = _MotorDriverServiceClientProxy.TimeStamp.ToString();
                 }
                 catch
                 {
@@ -272,10 +269,10 @@ namespace MelviDor.A11013.ControllerConfigurator
                 // firmware version
                 try
                 {
-                    Int16 major, minor, build;
-                    if( _MotorDriverServiceClientProxy.GetVersion(out major, out minor, out build) )
+                    Int16 product, major, minor;
+                    if( _MotorDriverServiceClientProxy.GetVersion(out product, out major, out minor) )
                     {
-                        toolStripStatusLabelVersion.Text = String.Format("Version - {0}.{1}.{2}",major, minor,build);
+                        toolStripStatusLabelVersion.Text = String.Format("Version - {0}.{1}.{2}",product, major, minor);
                     }
                 }
                 catch
@@ -381,30 +378,30 @@ namespace MelviDor.A11013.ControllerConfigurator
             {
                 // Counts how many reads finished before an exception; it is not used further in
                 // this method.
-                int commadNumber = 0;
+                int commandNumber = 0;
                 try
                 {
                     _Current = _MotorDriverServiceClientProxy.Current;
-                    commadNumber++;
+                    commandNumber++;
                     _FieldCurrent = _MotorDriverServiceClientProxy.FieldCurrent;
-                    commadNumber++;
+                    commandNumber++;
                     _MotorDriverServiceClientProxy.GetVoltages(out _Voltage,out _Voltage2);
-                    commadNumber++;
+                    commandNumber++;
                     _Accelerator = _MotorDriverServiceClientProxy.Accelerator;
-                    commadNumber++;
+                    commandNumber++;
                     _Thermo = _MotorDriverServiceClientProxy.Temperature;
-                    commadNumber++;
+                    commandNumber++;
                     _Break = _MotorDriverServiceClientProxy.Break;
-                    commadNumber++;
+                    commandNumber++;
 
                     _State = _MotorDriverServiceClientProxy.State;
-                    commadNumber++;
+                    commandNumber++;
 
                     _DecreaseTemp = _MotorDriverServiceClientProxy.DecreaseTemperature;
-                    commadNumber++;
+                    commandNumber++;
 
                     _MaxTemp = _MotorDriverServiceClientProxy.MaxTemperature;
-                    commadNumber++;
+                    commandNumber++;
                     // Pushes the slider value to the controller on every poll. The controller
                     // keeps receiving it while polling runs, not only when the slider moves.
                     _MotorDriverServiceClientProxy.Accelerator = _AcceleratorValSet;
@@ -413,7 +410,7 @@ namespace MelviDor.A11013.ControllerConfigurator
                     _LastErrors = _MotorDriverServiceClientProxy.LastErrors;
 
                     _Interlock = _MotorDriverServiceClientProxy.Interlock;
-                    commadNumber++;
+                    commandNumber++;
 
                     // An empty string means the last poll succeeded, and timer1_Tick shows the
                     // driver state instead of the error text.
@@ -430,9 +427,9 @@ namespace MelviDor.A11013.ControllerConfigurator
                     {
                     }
                 }
-                catch(InvalidOperationException ioException)
+                catch(InvalidOperationException invalidOperationException)
                 {
-                    _ExceptionString = ioException.Message;
+                    _ExceptionString = invalidOperationException.Message;
                     try
                     {
                         _MotorDriverServiceClientProxy.Reconnect();
@@ -584,7 +581,7 @@ namespace MelviDor.A11013.ControllerConfigurator
             }
         }
 
-        private void label7_Click(object sender, EventArgs e)
+        private void labelMaxCurrent_Click(object sender, EventArgs e)
         {
         }
 
@@ -843,7 +840,7 @@ namespace MelviDor.A11013.ControllerConfigurator
                     _UpdatingEditedValues = true;
                     try
                     {
-                        _MotorDriverServiceClientProxy.VoltageMaxCutoff = (float) Convert.ToInt16(textBoxVoltageMaxCutoff.Text);
+                        _MotorDriverServiceClientProxy.VoltageMaxCutoff = Convert.ToInt16(textBoxVoltageMaxCutoff.Text);
                         Thread.Sleep(500);
                     }
                     finally
@@ -912,7 +909,7 @@ namespace MelviDor.A11013.ControllerConfigurator
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonAccelMaxVal_Click(object sender, EventArgs e)
         {
             lock(this)
             {
@@ -977,7 +974,7 @@ namespace MelviDor.A11013.ControllerConfigurator
 
                 if( numEditBox.ShowDialog( this ) == DialogResult.OK )
                 {
-                    _MotorDriverServiceClientProxy.VoltageMaxCutoff = (float)numEditBox.Value;
+                    _MotorDriverServiceClientProxy.VoltageMaxCutoff = numEditBox.Value;
                     textBoxVoltageMaxCutoff.Text = _MotorDriverServiceClientProxy.VoltageMaxCutoff.ToString();
                 }
 
@@ -987,10 +984,9 @@ namespace MelviDor.A11013.ControllerConfigurator
         }
 
         /// <summary>
-        /// Wired to buttonVoltageDecrease, so despite its name it edits VoltageDecreasePower. Its
-        /// lower bound is 24 V.
+        /// Edits VoltageDecreasePower. Its lower bound is 24 V.
         /// </summary>
-        private void buttonVoltageMin_Click(object sender, EventArgs e)
+        private void buttonVoltageDecrease_Click(object sender, EventArgs e)
         {
             lock(this)
             {
@@ -1005,7 +1001,7 @@ namespace MelviDor.A11013.ControllerConfigurator
 
                 if(numEditBox.ShowDialog(this) == DialogResult.OK )
                 {
-                    _MotorDriverServiceClientProxy.VoltageDecreasePower = (float)numEditBox.Value;
+                    _MotorDriverServiceClientProxy.VoltageDecreasePower = numEditBox.Value;
                     textBoxVoltageDecreasePower.Text = _MotorDriverServiceClientProxy.VoltageDecreasePower.ToString();
                 }
                 
@@ -1015,9 +1011,9 @@ namespace MelviDor.A11013.ControllerConfigurator
         }
 
         /// <summary>
-        /// Wired to buttonVoltageMin and edits VoltageMin, with the same 24..250 V range.
+        /// Edits VoltageMin, with the same 24..250 V range.
         /// </summary>
-        private void buttonVoltageCutoff_Click(object sender, EventArgs e)
+        private void buttonVoltageMin_Click(object sender, EventArgs e)
         {
             lock(this)
             {
@@ -1032,7 +1028,7 @@ namespace MelviDor.A11013.ControllerConfigurator
 
                 if(numEditBox.ShowDialog(this) == DialogResult.OK )
                 {
-                    _MotorDriverServiceClientProxy.VoltageMin =(float) numEditBox.Value;
+                    _MotorDriverServiceClientProxy.VoltageMin = numEditBox.Value;
                     textBoxVoltageMin.Text = _MotorDriverServiceClientProxy.VoltageMin.ToString();
                 }
                 
@@ -1050,7 +1046,7 @@ namespace MelviDor.A11013.ControllerConfigurator
                 NumEditBox numEditBox = new NumEditBox();
 
                 numEditBox.Caption = "Decrease Temperature (C degrees)";
-                numEditBox.Value = (int)_MotorDriverServiceClientProxy.DecreaseTemperature;
+                numEditBox.Value = _MotorDriverServiceClientProxy.DecreaseTemperature;
                 numEditBox.MaxValue = 100;
                 numEditBox.MinValue = 0;
 
@@ -1074,7 +1070,7 @@ namespace MelviDor.A11013.ControllerConfigurator
                 NumEditBox numEditBox = new NumEditBox();
 
                 numEditBox.Caption = "Max Temperature (C degrees)";
-                numEditBox.Value = (int)_MotorDriverServiceClientProxy.MaxTemperature;
+                numEditBox.Value = _MotorDriverServiceClientProxy.MaxTemperature;
                 numEditBox.MaxValue = 100;
                 numEditBox.MinValue = 0;
 
@@ -1398,7 +1394,7 @@ namespace MelviDor.A11013.ControllerConfigurator
 
         }
 
-        private void label21_DoubleClick(object sender, EventArgs e)
+        private void labelFieldWeaking_DoubleClick(object sender, EventArgs e)
         {
             lock(this)
             {

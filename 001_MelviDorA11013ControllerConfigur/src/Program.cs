@@ -14,19 +14,19 @@ namespace MelviDor.A11013.ControllerConfigurator
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            MainForm f = new MainForm();
+            MainForm mainForm = new MainForm();
             for (int i = 0; i < args.Length; i++)
             {
                 if (string.Compare(args[i], "-master", true) == 0)
                 {
-                    f.MasterMode = true;
+                    mainForm.MasterMode = true;
                 }
                 else if (string.Compare(args[i], "-developer", true) == 0)
                 {
-                    f.DeveloperMode = true;
+                    mainForm.DeveloperMode = true;
                 }
             }
-            Application.Run(f);
+            Application.Run(mainForm);
         }
     }
 }
