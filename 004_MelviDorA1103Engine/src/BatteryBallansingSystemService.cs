@@ -25,11 +25,9 @@ namespace MelviDor.A1103.Engine
 			// this handler looping forever.
 			for (int i = 0; i < 10; i++)
 			{
-				var success = _TryReceiveData();
-
 				// A missing answer or an unknown method byte ends the drain early; anything left
 				// waits for the next notification.
-				if (!success)
+				if (!_TryReceiveData())
 				{
 					return;
 				}
@@ -38,8 +36,8 @@ namespace MelviDor.A1103.Engine
 
 		private bool _TryReceiveData()
 		{
-			byte buff;
-			var res = _SerialPortProcessor.WaitAnswer(out buff);
+			byte metodNumber;
+			var res = _SerialPortProcessor.WaitAnswer(out metodNumber);
 
 			if (res == null)
 			{
@@ -47,7 +45,7 @@ namespace MelviDor.A1103.Engine
 			}
 
 			// The method byte returned with the answer decides how the values are read.
-			switch ((InterfaceMetods)buff)
+			switch ((InterfaceMetods)metodNumber)
 			{
 				case InterfaceMetods.CellState:
 
@@ -60,7 +58,7 @@ namespace MelviDor.A1103.Engine
 
 					// Version defaults to 1 and is overwritten only when a sixth byte value
 					// arrives.
-					CellInfo cinf = new CellInfo
+					CellInfo cellInfo = new CellInfo
 										{
 											No = (byte)res[0],
 											State = (CellStates)(byte)res[1],
@@ -71,16 +69,16 @@ namespace MelviDor.A1103.Engine
 
 					if (res.Length > 4 && res[4] is short)
 					{
-						cinf.ThermoBallancer = (short)res[4];
+						cellInfo.ThermoBallancer = (short)res[4];
 					}
 
 					if (res.Length > 5 && res[5] is byte)
 					{
-						cinf.Version = (byte)res[5];
+						cellInfo.Version = (byte)res[5];
 					}
 
 					if (CellStateChanged != null)
-						CellStateChanged(cinf);
+						CellStateChanged(cellInfo);
 
 					return true;
 
@@ -90,9 +88,7 @@ namespace MelviDor.A1103.Engine
 					// frame throws only while a handler is attached.
 					if (BmsStateChanged != null)
 					{
-						var bi = _LoadBmsInfo(res);
-
-						BmsStateChanged(bi);
+						BmsStateChanged(_LoadBmsInfo(res));
 					}
 
 					return true;
@@ -117,7 +113,7 @@ namespace MelviDor.A1103.Engine
 				throw new InvalidOperationException();
 			}
 
-			BmsInfo bi = new BmsInfo
+			return new BmsInfo
 			{
 				BmsState = (BmsStates)(byte)res[0],
 				ElementCount = (byte)res[1],
@@ -129,7 +125,6 @@ namespace MelviDor.A1103.Engine
 				ChargeInputAdc = (short)res[7],
 				CurrentSensorAdc = (short)res[8]
 			};
-			return bi;
 		}
 
 		public delegate void CellStateChangedEventHandler(CellInfo cellInfo);
@@ -335,9 +330,9 @@ namespace MelviDor.A1103.Engine
 			return (short)res[0];
 		}
 
-		public bool SetRunLimit(short rl)
+		public bool SetRunLimit(short runLimit)
 		{
-			var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.SetRunLimit, rl);
+			var res = _SerialPortProcessor.InvokeAndWaitAnswer((byte)InterfaceMetods.SetRunLimit, runLimit);
 
 			if (res == null)
 			{
@@ -366,10 +361,10 @@ namespace MelviDor.A1103.Engine
 		/// </summary>
 		private static sbyte _ToSbyte(object res)
 		{
-			var udelta = (byte) res;
+			var unsignedValue = (byte) res;
 
 			// The result always fits in sbyte, so the cast never overflows.
-			return (sbyte) (udelta > 127 ? -(256 - udelta) : udelta);
+			return (sbyte) (unsignedValue > 127 ? -(256 - unsignedValue) : unsignedValue);
 		}
 
 		public bool SetHeaterOnTemperature(sbyte temp)
