@@ -17,7 +17,7 @@ namespace MelviDor.Tests
             {
                 form.Show();
                 T Find<T>(string name) => (T)(object)form.Controls.Find(name, true)[0];
-                var grid = Find<DataGridView>("dataGridViewhannels");
+                var grid = Find<DataGridView>("dataGridViewChannels");
 
                 // Connect, Enable editing and Cancel come before the stand-in's first report.
                 Find<ComboBox>("comboBoxPort").Text = standIn.Port;

@@ -23,11 +23,7 @@ namespace MelviDor.A1103.Configurator
 
         public FormMain(string[] args)
         {
-            DateTime a = DateTime.Now;
-
-            {
-                InitializeComponent();
-            }
+            InitializeComponent();
 
             LoggingInterval = 1000; //1secs
         }
@@ -51,12 +47,12 @@ namespace MelviDor.A1103.Configurator
             components = new System.ComponentModel.Container();
             comboBoxPort = new ComboBox();
             buttonConnect = new Button();
-            dataGridViewhannels = new DataGridView();
+            dataGridViewChannels = new DataGridView();
             ledMarkerExtPower = new NorbeLio.Simulation.UI.WF.LedMarker();
             ledMarkerRelayOn = new NorbeLio.Simulation.UI.WF.LedMarker();
             label1 = new Label();
             label2 = new Label();
-            timerUdater = new System.Windows.Forms.Timer(components);
+            timerUpdater = new System.Windows.Forms.Timer(components);
             ledMarkerChargeOn = new NorbeLio.Simulation.UI.WF.LedMarker();
             label4 = new Label();
             label5 = new Label();
@@ -129,7 +125,7 @@ namespace MelviDor.A1103.Configurator
             Temperature = new DataGridViewTextBoxColumn();
             TempBallancer = new DataGridViewTextBoxColumn();
             Version = new DataGridViewTextBoxColumn();
-            ((System.ComponentModel.ISupportInitialize)dataGridViewhannels).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dataGridViewChannels).BeginInit();
             ((System.ComponentModel.ISupportInitialize)numericUpDownCellCount).BeginInit();
             tabControlMain.SuspendLayout();
             tabPageMain.SuspendLayout();
@@ -157,8 +153,8 @@ namespace MelviDor.A1103.Configurator
             comboBoxPort.Name = "comboBoxPort";
             comboBoxPort.Size = new Size(121, 21);
             comboBoxPort.TabIndex = 0;
-            comboBoxPort.DropDown += comboBox1_DropDown;
-            comboBoxPort.SelectedIndexChanged += comboBox1_SelectedIndexChanged;
+            comboBoxPort.DropDown += comboBoxPort_DropDown;
+            comboBoxPort.SelectedIndexChanged += comboBoxPort_SelectedIndexChanged;
             // 
             // buttonConnect
             // 
@@ -170,22 +166,22 @@ namespace MelviDor.A1103.Configurator
             buttonConnect.UseVisualStyleBackColor = true;
             buttonConnect.Click += buttonConnect_Click;
             // 
-            // dataGridViewhannels
+            // dataGridViewChannels
             // 
-            dataGridViewhannels.AllowUserToAddRows = false;
-            dataGridViewhannels.AllowUserToDeleteRows = false;
-            dataGridViewhannels.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            dataGridViewhannels.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            dataGridViewhannels.Columns.AddRange(new DataGridViewColumn[] { Num, Value, State, EditColumn, TurnOn, Temperature, TempBallancer, Version });
-            dataGridViewhannels.Location = new Point(209, 6);
-            dataGridViewhannels.Name = "dataGridViewhannels";
-            dataGridViewhannels.Size = new Size(630, 401);
-            dataGridViewhannels.TabIndex = 2;
-            dataGridViewhannels.CellClick += dataGridViewhannels_CellClick;
-            dataGridViewhannels.CellContentClick += dataGridView1_CellContentClick;
-            dataGridViewhannels.CellValueChanged += dataGridViewhannels_CellValueChanged;
-            dataGridViewhannels.CurrentCellDirtyStateChanged += dataGridViewhannels_CurrentCellDirtyStateChanged;
-            dataGridViewhannels.MouseClick += dataGridViewhannels_MouseClick;
+            dataGridViewChannels.AllowUserToAddRows = false;
+            dataGridViewChannels.AllowUserToDeleteRows = false;
+            dataGridViewChannels.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            dataGridViewChannels.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            dataGridViewChannels.Columns.AddRange(new DataGridViewColumn[] { Num, Value, State, EditColumn, TurnOn, Temperature, TempBallancer, Version });
+            dataGridViewChannels.Location = new Point(209, 6);
+            dataGridViewChannels.Name = "dataGridViewChannels";
+            dataGridViewChannels.Size = new Size(630, 401);
+            dataGridViewChannels.TabIndex = 2;
+            dataGridViewChannels.CellClick += dataGridViewChannels_CellClick;
+            dataGridViewChannels.CellContentClick += dataGridViewChannels_CellContentClick;
+            dataGridViewChannels.CellValueChanged += dataGridViewChannels_CellValueChanged;
+            dataGridViewChannels.CurrentCellDirtyStateChanged += dataGridViewChannels_CurrentCellDirtyStateChanged;
+            dataGridViewChannels.MouseClick += dataGridViewChannels_MouseClick;
             // 
             // ledMarkerExtPower
             // 
@@ -219,9 +215,9 @@ namespace MelviDor.A1103.Configurator
             label2.TabIndex = 6;
             label2.Text = "Relay On";
             // 
-            // timerUdater
+            // timerUpdater
             // 
-            timerUdater.Tick += timerUdater_Tick;
+            timerUpdater.Tick += timerUpdater_Tick;
             // 
             // ledMarkerChargeOn
             // 
@@ -281,7 +277,7 @@ namespace MelviDor.A1103.Configurator
             buttonEdit.TabIndex = 18;
             buttonEdit.Text = "Enable editing";
             buttonEdit.UseVisualStyleBackColor = true;
-            buttonEdit.Click += button1_Click_1;
+            buttonEdit.Click += buttonEdit_Click;
             // 
             // numericUpDownCellCount
             // 
@@ -324,7 +320,7 @@ namespace MelviDor.A1103.Configurator
             tabPageMain.Controls.Add(label1);
             tabPageMain.Controls.Add(ledMarkerExtPower);
             tabPageMain.Controls.Add(numericUpDownCellCount);
-            tabPageMain.Controls.Add(dataGridViewhannels);
+            tabPageMain.Controls.Add(dataGridViewChannels);
             tabPageMain.Controls.Add(ledMarkerRelayOn);
             tabPageMain.Controls.Add(label2);
             tabPageMain.Controls.Add(label6);
@@ -889,7 +885,7 @@ namespace MelviDor.A1103.Configurator
             comboBoxInput2Source.Name = "comboBoxInput2Source";
             comboBoxInput2Source.Size = new Size(484, 21);
             comboBoxInput2Source.TabIndex = 1;
-            comboBoxInput2Source.SelectedIndexChanged += comboBoxPowerOnSource_SelectedIndexChanged;
+            comboBoxInput2Source.SelectedIndexChanged += comboBoxInput2Source_SelectedIndexChanged;
             // 
             // comboBoxInput1Source
             // 
@@ -900,7 +896,7 @@ namespace MelviDor.A1103.Configurator
             comboBoxInput1Source.Name = "comboBoxInput1Source";
             comboBoxInput1Source.Size = new Size(484, 21);
             comboBoxInput1Source.TabIndex = 0;
-            comboBoxInput1Source.SelectedIndexChanged += comboBoxChargeOnSource_SelectedIndexChanged;
+            comboBoxInput1Source.SelectedIndexChanged += comboBoxInput1Source_SelectedIndexChanged;
             // 
             // label26
             // 
@@ -992,7 +988,7 @@ namespace MelviDor.A1103.Configurator
             Name = "FormMain";
             Text = "A1103 Monitor";
             Load += FormMain_Load;
-            ((System.ComponentModel.ISupportInitialize)dataGridViewhannels).EndInit();
+            ((System.ComponentModel.ISupportInitialize)dataGridViewChannels).EndInit();
             ((System.ComponentModel.ISupportInitialize)numericUpDownCellCount).EndInit();
             tabControlMain.ResumeLayout(false);
             tabPageMain.ResumeLayout(false);
@@ -1022,12 +1018,12 @@ namespace MelviDor.A1103.Configurator
         private IContainer components;
         private ComboBox                             comboBoxPort;
         private Button                               buttonConnect;
-        private DataGridView                         dataGridViewhannels;
+        private DataGridView                         dataGridViewChannels;
         private NorbeLio.Simulation.UI.WF.LedMarker ledMarkerExtPower;
         private NorbeLio.Simulation.UI.WF.LedMarker ledMarkerRelayOn;
         private Label                                label1;
         private Label                                label2;
-        private System.Windows.Forms.Timer           timerUdater;
+        private System.Windows.Forms.Timer           timerUpdater;
         private NorbeLio.Simulation.UI.WF.LedMarker ledMarkerChargeOn;
         private Label                                label4;
         private Label                                label5;
@@ -1126,11 +1122,11 @@ namespace MelviDor.A1103.Configurator
 
         #region Methods
 
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBoxPort_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
 
-        private void comboBox1_DropDown(object sender, EventArgs e)
+        private void comboBoxPort_DropDown(object sender, EventArgs e)
         {
             comboBoxPort.Items.Clear();
 
@@ -1161,17 +1157,17 @@ namespace MelviDor.A1103.Configurator
             }
             catch (Exception arg)
             {
-                System.Windows.Forms.MessageBox.Show(arg.Message);
+                MessageBox.Show(arg.Message);
             }
         }
 
-        private MelviDor.A1103.Interfaces.BmsInfo _BmsInfo;
+        private BmsInfo _BmsInfo;
 
         /// <summary>
         /// Raised by the service, possibly on a thread other than the UI thread. For that reason
         /// this handler touches no controls and only stores data and writes the log.
         /// </summary>
-        private void _BatteryBallansingSystemService_BmsStateChanged(MelviDor.A1103.Interfaces.BmsInfo bmsInfo)
+        private void _BatteryBallansingSystemService_BmsStateChanged(BmsInfo bmsInfo)
         {
             try
             {
@@ -1196,7 +1192,7 @@ namespace MelviDor.A1103.Configurator
                     return;
                 }
 
-                StringBuilder stringBuilder = new System.Text.StringBuilder();
+                StringBuilder stringBuilder = new StringBuilder();
                 // Hour, minute and second are not zero-padded, so 9:05:03 is written as "9:5:3".
                 stringBuilder.AppendFormat("{0}:{1}:{2};", _now.Hour, _now.Minute, _now.Second);
 
@@ -1225,7 +1221,7 @@ namespace MelviDor.A1103.Configurator
                         // Millivolts become volts with two decimals, for example 3657 gives
                         // "3.66". The decimal separator follows the current culture, so on some
                         // systems it is a comma.
-                        string _voltage = string.Format("{0:F2}", _CellInfo.Voltage / (float)1000);
+                        string _voltage = string.Format("{0:F2}", _CellInfo.Voltage / 1000f);
                         stringBuilder.AppendFormat("{0};", _voltage);
                     }
 
@@ -1311,13 +1307,13 @@ namespace MelviDor.A1103.Configurator
         /// Holds the latest reading for each cell, keyed by cell number. It is also used as the
         /// lock object, so it must never be reassigned.
         /// </summary>
-        private Dictionary<byte, MelviDor.A1103.Interfaces.CellInfo> CellsInfo = new Dictionary<byte, MelviDor.A1103.Interfaces.CellInfo>();
+        private Dictionary<byte, CellInfo> CellsInfo = new Dictionary<byte, CellInfo>();
 
         /// <summary>
         /// Runs on the service's thread and only records the latest reading under the lock. The UI
         /// copies it to the grid on the next timer tick.
         /// </summary>
-        private void _BatteryBallansingSystemService_CellStateChanged(MelviDor.A1103.Interfaces.CellInfo cellInfo)
+        private void _BatteryBallansingSystemService_CellStateChanged(CellInfo cellInfo)
         {
             bool gotLock = false;
             try
@@ -1342,13 +1338,13 @@ namespace MelviDor.A1103.Configurator
 
         }
 
-        private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void dataGridViewChannels_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
         }
 
         private void FormMain_Load(object sender, EventArgs e)
         {
-            timerUdater.Enabled = true;
+            timerUpdater.Enabled = true;
 
             if (MasterMode)
             {
@@ -1362,7 +1358,7 @@ namespace MelviDor.A1103.Configurator
             _BatteryBallansingSystemService.Ping();
         }
 
-        private void timerUdater_Tick(object sender, EventArgs e)
+        private void timerUpdater_Tick(object sender, EventArgs e)
         {
             try
             {
@@ -1377,35 +1373,34 @@ namespace MelviDor.A1103.Configurator
                         // Rows are created up to the cell's number, so each cell lands in the row
                         // equal to its number. The number column shows it one-based, for example
                         // cell 0 appears as "1".
-                        if (dataGridViewhannels.Rows.Count <= _CellInfo.No)
+                        if (dataGridViewChannels.Rows.Count <= _CellInfo.No)
                         {
-                            for (int k = dataGridViewhannels.Rows.Count; k <= _CellInfo.No; k++)
+                            for (int k = dataGridViewChannels.Rows.Count; k <= _CellInfo.No; k++)
                             {
                                 // New rows start with only four values: number, empty value, empty
                                 // state and "..." in the Edit link column. SetValues below fills
                                 // in the rest.
-                                dataGridViewhannels.Rows.Add(k.ToString(), "", "", "...");
+                                dataGridViewChannels.Rows.Add(k.ToString(), "", "", "...");
                             }
                         }
 
                         // Temperatures arrive in tenths of a degree, for example 253 becomes 25.3.
                         float _thermo = _CellInfo.Thermo / 10.0f;
-                        float _thermoBallansier = _CellInfo.ThermoBallancer / 10.0f;
-                        string _voltage = string.Format("{0:F2}", _CellInfo.Voltage / (float)1000);
-                        byte _version = _CellInfo.Version;
+                        float _thermoBallancer = _CellInfo.ThermoBallancer / 10.0f;
+                        string _voltage = string.Format("{0:F2}", _CellInfo.Voltage / 1000f);
 
                         // SetValues fills columns in grid order. The Edit and TurnOn cells get
                         // their own values back, so the link text and a channel switch the user
                         // has made are not overwritten.
-                        dataGridViewhannels.Rows[_CellInfo.No].SetValues(
+                        dataGridViewChannels.Rows[_CellInfo.No].SetValues(
                             (_CellInfo.No + 1).ToString(),
                             _voltage,
                             _CellInfo.State.ToString(),
-                            dataGridViewhannels.Rows[_CellInfo.No].Cells[3].Value,
-                            dataGridViewhannels.Rows[_CellInfo.No].Cells[4].Value,
+                            dataGridViewChannels.Rows[_CellInfo.No].Cells[3].Value,
+                            dataGridViewChannels.Rows[_CellInfo.No].Cells[4].Value,
                             _thermo.ToString(),
-                            _thermoBallansier.ToString(),
-                            _version.ToString()
+                            _thermoBallancer.ToString(),
+                            _CellInfo.Version.ToString()
                             );
                     }
                 }
@@ -1445,7 +1440,7 @@ namespace MelviDor.A1103.Configurator
 
         private bool EditingMode { get { return numericUpDownCellCount.Enabled; } }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void buttonEdit_Click(object sender, EventArgs e)
         {
             if (!numericUpDownCellCount.Enabled)
             {
@@ -1463,7 +1458,7 @@ namespace MelviDor.A1103.Configurator
                     }
                     catch
                     {
-                        System.Threading.Thread.Sleep(1);
+                        Thread.Sleep(1);
                     }
                     try
                     {
@@ -1472,7 +1467,7 @@ namespace MelviDor.A1103.Configurator
                     }
                     catch
                     {
-                        System.Threading.Thread.Sleep(1);
+                        Thread.Sleep(1);
                     }
                     try
                     {
@@ -1481,7 +1476,7 @@ namespace MelviDor.A1103.Configurator
                     }
                     catch
                     {
-                        System.Threading.Thread.Sleep(1);
+                        Thread.Sleep(1);
                     }
 
                     if (Pings < 2)
@@ -1504,7 +1499,7 @@ namespace MelviDor.A1103.Configurator
                     // while editing.
                     _BmsInfo = _BatteryBallansingSystemService.GetBmsInfo();
 
-                    timerUdater_Tick(this, null);
+                    timerUpdater_Tick(this, null);
 
                     numericUpDownCellCount.Enabled = true;
                     buttonEdit.Text                = Resource.BtnEditNameCommit;
@@ -1514,8 +1509,8 @@ namespace MelviDor.A1103.Configurator
 
                     // Columns 3 and 4 are the Edit link and TurnOn check box. Their ReadOnly flags
                     // also gate the calibration dialog in CellClick.
-                    dataGridViewhannels.Columns[3].ReadOnly = false;
-                    dataGridViewhannels.Columns[4].ReadOnly = false;
+                    dataGridViewChannels.Columns[3].ReadOnly = false;
+                    dataGridViewChannels.Columns[4].ReadOnly = false;
 
 
                     numericUpDownCallibrateAll.Enabled = true;
@@ -1527,7 +1522,7 @@ namespace MelviDor.A1103.Configurator
 
                     // Polling is stopped while in programming mode so that grid refreshes do not
                     // interfere with editing.
-                    timerUdater.Enabled        = false;
+                    timerUpdater.Enabled        = false;
 
                 }
                 catch
@@ -1553,8 +1548,8 @@ namespace MelviDor.A1103.Configurator
 
                 tabControlMain.TabPages[0].Show();
 
-                dataGridViewhannels.Columns[3].ReadOnly = true;
-                dataGridViewhannels.Columns[4].ReadOnly = true;
+                dataGridViewChannels.Columns[3].ReadOnly = true;
+                dataGridViewChannels.Columns[4].ReadOnly = true;
 
                 numericUpDownCallibrateAll.Enabled     = false;
                 buttonCallibrateAll.Enabled            = false;
@@ -1563,7 +1558,7 @@ namespace MelviDor.A1103.Configurator
 
                 panelEditedParams.Enabled = false;
 
-                timerUdater.Enabled                    = true;
+                timerUpdater.Enabled                    = true;
             }
         }
 
@@ -1578,8 +1573,8 @@ namespace MelviDor.A1103.Configurator
             numericUpDownCellCount.Enabled = false;
             buttonEdit.Text                = Resource.BtnEditNameEdit;
 
-            dataGridViewhannels.Columns[3].ReadOnly = true;
-            dataGridViewhannels.Columns[4].ReadOnly = true;
+            dataGridViewChannels.Columns[3].ReadOnly = true;
+            dataGridViewChannels.Columns[4].ReadOnly = true;
 
             numericUpDownCallibrateAll.Enabled     = false;
             buttonCallibrateAll.Enabled            = false;
@@ -1588,7 +1583,7 @@ namespace MelviDor.A1103.Configurator
 
             panelEditedParams.Enabled = false;
 
-            timerUdater.Enabled                    = true;
+            timerUpdater.Enabled                    = true;
         }
 
         private string LogName {
@@ -1630,28 +1625,28 @@ namespace MelviDor.A1103.Configurator
         {
             try
             {
-                numericUpDownElementAllowDischargeMinVoltage.Value = (decimal)_BatteryBallansingSystemService.GetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementAllowDischargeMinAdcValue);
+                numericUpDownElementAllowDischargeMinVoltage.Value = _BatteryBallansingSystemService.GetParameter(GlobalSettingsParameterNames.ElementAllowDischargeMinAdcValue);
             }
             catch
             {
             }
             try
             {
-                numericUpDownElementChargedVoltage.Value = (decimal)_BatteryBallansingSystemService.GetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementChargedAdcValue);
+                numericUpDownElementChargedVoltage.Value = _BatteryBallansingSystemService.GetParameter(GlobalSettingsParameterNames.ElementChargedAdcValue);
             }
             catch
             {
             }
             try
             {
-                numericUpDownElementStartBallancingVoltage.Value = (decimal)_BatteryBallansingSystemService.GetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementStartBallancingAdcValue);
+                numericUpDownElementStartBallancingVoltage.Value = _BatteryBallansingSystemService.GetParameter(GlobalSettingsParameterNames.ElementStartBallancingAdcValue);
             }
             catch
             {
             }
             try
             {
-                numericUpDownElementEndBallancingVoltage.Value = (decimal)_BatteryBallansingSystemService.GetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementEndBallancingAdcValue);
+                numericUpDownElementEndBallancingVoltage.Value = _BatteryBallansingSystemService.GetParameter(GlobalSettingsParameterNames.ElementEndBallancingAdcValue);
             }
             catch
             {
@@ -1660,21 +1655,21 @@ namespace MelviDor.A1103.Configurator
             {
                 // The EndVoltage box ("Highest level") is loaded from ElementEndAdcValue, and the
                 // Apply step writes it back to the same parameter.
-                numericUpDownElementEndVoltage.Value = (decimal)_BatteryBallansingSystemService.GetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementEndAdcValue);
+                numericUpDownElementEndVoltage.Value = _BatteryBallansingSystemService.GetParameter(GlobalSettingsParameterNames.ElementEndAdcValue);
             }
             catch
             {
             }
             try
             {
-                numericUpDownElementMinVoltage.Value = (decimal)_BatteryBallansingSystemService.GetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementMinElementAdcValue);
+                numericUpDownElementMinVoltage.Value = _BatteryBallansingSystemService.GetParameter(GlobalSettingsParameterNames.ElementMinElementAdcValue);
             }
             catch
             {
             }
             try
             {
-                numericUpDownWarningVoltage.Value = (decimal)_BatteryBallansingSystemService.GetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementWarningAdcValue);
+                numericUpDownWarningVoltage.Value = _BatteryBallansingSystemService.GetParameter(GlobalSettingsParameterNames.ElementWarningAdcValue);
             }
             catch
             {
@@ -1698,37 +1693,37 @@ namespace MelviDor.A1103.Configurator
         {
             if (ElementAllowDischargeMinVoltageChanged)
             {
-                _BatteryBallansingSystemService.SetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementAllowDischargeMinAdcValue, (short)numericUpDownElementAllowDischargeMinVoltage.Value);
+                _BatteryBallansingSystemService.SetParameter(GlobalSettingsParameterNames.ElementAllowDischargeMinAdcValue, (short)numericUpDownElementAllowDischargeMinVoltage.Value);
             }
 
             if (ElementChargedVoltageChanged)
             {
-                _BatteryBallansingSystemService.SetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementChargedAdcValue, (short)numericUpDownElementChargedVoltage.Value);
+                _BatteryBallansingSystemService.SetParameter(GlobalSettingsParameterNames.ElementChargedAdcValue, (short)numericUpDownElementChargedVoltage.Value);
             }
 
             if (ElementStartBallancingVoltageChanged)
             {
-                _BatteryBallansingSystemService.SetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementStartBallancingAdcValue, (short)numericUpDownElementStartBallancingVoltage.Value);
+                _BatteryBallansingSystemService.SetParameter(GlobalSettingsParameterNames.ElementStartBallancingAdcValue, (short)numericUpDownElementStartBallancingVoltage.Value);
             }
 
             if (ElementEndBallancingVoltageChanged)
             {
-                _BatteryBallansingSystemService.SetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementEndBallancingAdcValue, (short)numericUpDownElementEndBallancingVoltage.Value);
+                _BatteryBallansingSystemService.SetParameter(GlobalSettingsParameterNames.ElementEndBallancingAdcValue, (short)numericUpDownElementEndBallancingVoltage.Value);
             }
 
             if (ElementEndVoltageChanged)
             {
-                _BatteryBallansingSystemService.SetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementEndAdcValue, (short)numericUpDownElementEndVoltage.Value);
+                _BatteryBallansingSystemService.SetParameter(GlobalSettingsParameterNames.ElementEndAdcValue, (short)numericUpDownElementEndVoltage.Value);
             }
 
             if (ElementMinVoltageChanged)
             {
-                _BatteryBallansingSystemService.SetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementMinElementAdcValue, (short)numericUpDownElementMinVoltage.Value);
+                _BatteryBallansingSystemService.SetParameter(GlobalSettingsParameterNames.ElementMinElementAdcValue, (short)numericUpDownElementMinVoltage.Value);
             }
 
             if (ElementWarningVoltageChanged)
             {
-                _BatteryBallansingSystemService.SetParameter(MelviDor.A1103.Interfaces.GlobalSettingsParameterNames.ElementWarningAdcValue, (short)numericUpDownWarningVoltage.Value);
+                _BatteryBallansingSystemService.SetParameter(GlobalSettingsParameterNames.ElementWarningAdcValue, (short)numericUpDownWarningVoltage.Value);
             }
 
             ElementAllowDischargeMinVoltageChanged = false;
@@ -1756,7 +1751,7 @@ namespace MelviDor.A1103.Configurator
             try
             {
                 // The combo indexes must match the enum values in the same order, for example
-                // None=0, ChargerIsOn=1, PowerIsOn=2. A value outside the item list throws and is
+                // None=0, ChargerOn=1, PowerOn=2. A value outside the item list throws and is
                 // skipped.
                 comboBoxInput1Source.SelectedIndex = (byte)_BatteryBallansingSystemService.GetInputSource(1);
             }
@@ -1815,7 +1810,7 @@ namespace MelviDor.A1103.Configurator
 
             try
             {
-                numericUpDownHeaterOn.Value = (sbyte)_BatteryBallansingSystemService.GetHeaterOnTemperature();
+                numericUpDownHeaterOn.Value = _BatteryBallansingSystemService.GetHeaterOnTemperature();
             }
             catch (Exception)
             {
@@ -1823,7 +1818,7 @@ namespace MelviDor.A1103.Configurator
 
             try
             {
-                numericUpDownHeaterHisteresis.Value = (sbyte)_BatteryBallansingSystemService.GetHeaterDelta();
+                numericUpDownHeaterHisteresis.Value = _BatteryBallansingSystemService.GetHeaterDelta();
             }
             catch
             {
@@ -1831,7 +1826,7 @@ namespace MelviDor.A1103.Configurator
 
             try
             {
-                numericUpDownFrozen.Value = (sbyte)_BatteryBallansingSystemService.GetFrozenTemperature();
+                numericUpDownFrozen.Value = _BatteryBallansingSystemService.GetFrozenTemperature();
             }
             catch
             {
@@ -1839,7 +1834,7 @@ namespace MelviDor.A1103.Configurator
 
             try
             {
-                numericUpDownRunCount.Value = (short)_BatteryBallansingSystemService.GetRunLimit();
+                numericUpDownRunCount.Value = _BatteryBallansingSystemService.GetRunLimit();
             }
             catch
             {
@@ -1852,19 +1847,19 @@ namespace MelviDor.A1103.Configurator
         {
         }
 
-        private void comboBoxChargeOnSource_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBoxInput1Source_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!_UpdatingValuesPageConfigure)
             {
-                _BatteryBallansingSystemService.SetInputSource(1, (MelviDor.A1103.Interfaces.InputSources)comboBoxInput1Source.SelectedIndex);
+                _BatteryBallansingSystemService.SetInputSource(1, (InputSources)comboBoxInput1Source.SelectedIndex);
             }
         }
 
-        private void comboBoxPowerOnSource_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBoxInput2Source_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!_UpdatingValuesPageConfigure)
             {
-                _BatteryBallansingSystemService.SetInputSource(2, (MelviDor.A1103.Interfaces.InputSources)comboBoxInput2Source.SelectedIndex);
+                _BatteryBallansingSystemService.SetInputSource(2, (InputSources)comboBoxInput2Source.SelectedIndex);
             }
         }
 
@@ -1882,7 +1877,7 @@ namespace MelviDor.A1103.Configurator
             _ApplyChangedLevelValues();
             // There is a short pause before reading back, because stored values can shift by about
             // ±5 mV after measurement, as the page note says.
-            System.Threading.Thread.Sleep(500); 
+            Thread.Sleep(500); 
             _UpdateLevelsValuesFromDevice();
         }
 
@@ -1898,14 +1893,14 @@ namespace MelviDor.A1103.Configurator
         {
         }
 
-        private void dataGridViewhannels_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void dataGridViewChannels_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if ((e.ColumnIndex != 3) && (e.ColumnIndex != 4))
                 return;
 
             if (e.ColumnIndex == 3)
             {
-                if (dataGridViewhannels.Columns[3].ReadOnly)
+                if (dataGridViewChannels.Columns[3].ReadOnly)
                     return;
                 
                 FormEditCellVoltage formEditCellVoltage = new FormEditCellVoltage();
@@ -1953,18 +1948,18 @@ namespace MelviDor.A1103.Configurator
             // One SetCellVoltage call is made per grid row, with a one-second pause after each, so
             // 16 cells take about 16 seconds and the UI is blocked meanwhile. The first failure
             // stops the loop and throws.
-            for (int i = 0; i < dataGridViewhannels.Rows.Count; i++)
+            for (int i = 0; i < dataGridViewChannels.Rows.Count; i++)
             {
                 if (!_BatteryBallansingSystemService.SetCellVoltage((byte)i, (short)numericUpDownCallibrateAll.Value))
                     throw new Exception("Cann`t calibrate cell voltage! " + i);
 
-                System.Threading.Thread.Sleep(1000);
+                Thread.Sleep(1000);
             }
 
             MessageBox.Show("Cells callibrated successfully!");
         }
 
-        private void dataGridViewhannels_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        private void dataGridViewChannels_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0)
             {
@@ -1975,7 +1970,7 @@ namespace MelviDor.A1103.Configurator
             // and is skipped above.
             if (e.ColumnIndex == 4)
             {
-                DataGridViewCell cell = dataGridViewhannels.Rows[e.RowIndex].Cells[4] as DataGridViewCell;
+                DataGridViewCell cell = dataGridViewChannels.Rows[e.RowIndex].Cells[4];
 
                 bool turnOn = Convert.ToBoolean(cell.Value);
 
@@ -1984,17 +1979,17 @@ namespace MelviDor.A1103.Configurator
             }
         }
 
-        private void dataGridViewhannels_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        private void dataGridViewChannels_CurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
             // Commits the check box edit immediately, so CellValueChanged fires on each click
             // instead of only when the cell loses focus.
-            if (dataGridViewhannels.IsCurrentCellDirty)
+            if (dataGridViewChannels.IsCurrentCellDirty)
             {
-                dataGridViewhannels.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                dataGridViewChannels.CommitEdit(DataGridViewDataErrorContexts.Commit);
             }
         }
 
-        private void dataGridViewhannels_MouseClick(object sender, MouseEventArgs e)
+        private void dataGridViewChannels_MouseClick(object sender, MouseEventArgs e)
         {
         }
 
@@ -2072,7 +2067,7 @@ namespace MelviDor.A1103.Configurator
         {
             if (!_UpdatingValuesPageConfigure)
             {
-                _BatteryBallansingSystemService.SetOutputSource(1, (MelviDor.A1103.Interfaces.OutputSources)comboBoxOutput1.SelectedIndex);
+                _BatteryBallansingSystemService.SetOutputSource(1, (OutputSources)comboBoxOutput1.SelectedIndex);
             }
         }
 
@@ -2080,7 +2075,7 @@ namespace MelviDor.A1103.Configurator
         {
             if (!_UpdatingValuesPageConfigure)
             {
-                _BatteryBallansingSystemService.SetOutputSource(2, (MelviDor.A1103.Interfaces.OutputSources)comboBoxOutput2.SelectedIndex);
+                _BatteryBallansingSystemService.SetOutputSource(2, (OutputSources)comboBoxOutput2.SelectedIndex);
             }
         }
 
@@ -2088,7 +2083,7 @@ namespace MelviDor.A1103.Configurator
         {
             if (!_UpdatingValuesPageConfigure)
             {
-                _BatteryBallansingSystemService.SetOutputSource(3, (MelviDor.A1103.Interfaces.OutputSources)comboBoxOutput3.SelectedIndex);
+                _BatteryBallansingSystemService.SetOutputSource(3, (OutputSources)comboBoxOutput3.SelectedIndex);
             }
         }
 
@@ -2096,7 +2091,7 @@ namespace MelviDor.A1103.Configurator
         {
             if (!_UpdatingValuesPageConfigure)
             {
-                _BatteryBallansingSystemService.SetOutputSource(4, (MelviDor.A1103.Interfaces.OutputSources)comboBoxOutput4.SelectedIndex);
+                _BatteryBallansingSystemService.SetOutputSource(4, (OutputSources)comboBoxOutput4.SelectedIndex);
             }
         }
 
@@ -2104,7 +2099,7 @@ namespace MelviDor.A1103.Configurator
         {
             if (!_UpdatingValuesPageConfigure)
             {
-                _BatteryBallansingSystemService.SetTemperatureSource((MelviDor.A1103.Interfaces.TemperatureSources)comboBoxTempSource.SelectedIndex);
+                _BatteryBallansingSystemService.SetTemperatureSource((TemperatureSources)comboBoxTempSource.SelectedIndex);
             }
         }
 

@@ -21,20 +21,20 @@ namespace MelviDor.A1103.Configurator
                     args[0] == "/?"
                 )
                 {
-                    System.Text.StringBuilder ps = new System.Text.StringBuilder();
-                    ps.AppendLine("Usage:");
-                    ps.AppendLine("<progname> [param] [param]");
-                    ps.AppendLine("\tparameters:");
-                    ps.AppendLine("\t\t-t<logging interval in ms>");
-                    ps.AppendLine("\tConfigurator.exe -t1500");
-                    MessageBox.Show(ps.ToString(), "Command parameters");
+                    System.Text.StringBuilder usage = new System.Text.StringBuilder();
+                    usage.AppendLine("Usage:");
+                    usage.AppendLine("<progname> [param] [param]");
+                    usage.AppendLine("\tparameters:");
+                    usage.AppendLine("\t\t-t<logging interval in ms>");
+                    usage.AppendLine("\tConfigurator.exe -t1500");
+                    MessageBox.Show(usage.ToString(), "Command parameters");
                     return; 
                 }
             }
             // Must run before any window is created.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            FormMain f = new FormMain(args);
+            FormMain formMain = new FormMain(args);
             for (int i = 0; i < args.Length; i++)
             {
                 // Prefix match ignoring case, so "-T500" also counts; the digits after "-t" go to
@@ -43,14 +43,14 @@ namespace MelviDor.A1103.Configurator
                 if (string.Compare(args[i], 0, "-t", 0, 2, true) == 0)
                 {
                     // A later "-t" overrides an earlier one.
-                    f.LoggingInterval = Convert.ToInt32(args[i].Substring(2));
+                    formMain.LoggingInterval = Convert.ToInt32(args[i].Substring(2));
                 }
                 else if (string.Compare(args[i], "-master", true) == 0)
                 {
-                    f.MasterMode = true;
+                    formMain.MasterMode = true;
                 }
             }
-            Application.Run(f);
+            Application.Run(formMain);
         }
     }
 }
