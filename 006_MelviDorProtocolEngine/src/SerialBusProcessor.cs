@@ -154,9 +154,9 @@ namespace MelviDor.ProtocolEngine
 
       // The protocol host yields one byte per SendData call, and each byte is written as a
       // one-byte buffer until it returns false.
-      Byte[] bitPerByteArray = new Byte[1];
-      while (_SendProtocolHost.SendData(out bitPerByteArray[0]))
-        _Bus.Write(bitPerByteArray, 0, 1);
+      Byte[] oneByteBuffer = new Byte[1];
+      while (_SendProtocolHost.SendData(out oneByteBuffer[0]))
+        _Bus.Write(oneByteBuffer, 0, 1);
 
       Trace.WriteLine("Ending metod " + metodNum);
       }

@@ -143,9 +143,9 @@ namespace MelviDor.ProtocolEngine
       return b;
       }
 
-    void ISerialBusAdapter.Write(byte[] b, int e, int p)
+    void ISerialBusAdapter.Write(byte[] buffer, int offset, int count)
       {
-      Write(b, e, p);
+      Write(buffer, offset, count);
       }
 
     void ISerialBusAdapter.DiscardInBuffer()

@@ -1,102 +1,52 @@
 namespace NorbeLio.Simulation.UI.WF
 {
     using System.ComponentModel;
-    using System;
     using System.Drawing;
     using System.Windows.Forms;
 
-    [ToolboxBitmap(typeof(Water))]
-    [ToolboxItemFilter("System.Windows.Forms", ToolboxItemFilterType.Require)]
-    public partial class Water : UserControl
+    public partial class Water
     {
-        public Water()
+        /// <summary>
+        /// Designer components are released only on an explicit Dispose; the finalizer path goes
+        /// straight to the base class.
+        /// </summary>
+        protected override void Dispose(bool disposing)
         {
-            InitializeComponent();
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+
+            base.Dispose(disposing);
         }
 
-        private Color _WaterColor = Color.Aqua;
+        #region Component Designer generated code
 
-        private double _FillPercentage;
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
 
-        [DefaultValue(0d)]
-        public double FillPercentage
+        /// <summary>
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
         {
-            get
-            {
-                return _FillPercentage;
-            }
-            set
-            {
-                if (value == _FillPercentage)
-                    return;
+            this.SuspendLayout();
+            // 
+            // WATER CONTROL
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.White;
+            this.DoubleBuffered = true;
+            this.Name = "WaterControl";
+            this.Size = new System.Drawing.Size(86, 150);
+            this.ResumeLayout(false);
 
-                if (value > 100)
-                    throw new Exception("Water overflow.");
-
-                if (value < 0)
-                    throw new Exception("Water fill percentage value cannot be negative.");
-
-                _FillPercentage = value;
-                Invalidate();
-            }
         }
 
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public float WaterYLocationF
-        {
-            get
-            {
-                return (float) (Height - Height * _FillPercentage / 100.0);
-            }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public int WaterYLocation
-        {
-            get
-            {
-                return (int)WaterYLocationF;
-            }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public int WaterYLocationInParentCoordinates
-        {
-            get
-            {
-                var point = new Point(0, WaterYLocation);
-                point = PointToScreen(point);
-                return Parent.PointToClient(point).Y;
-            }
-        }
-
-        [DefaultValue(typeof(Color), "Aqua")]
-        public Color WaterColor
-        {
-            get
-            {
-                return _WaterColor;
-            }
-            set
-            {
-                if (value == _WaterColor)
-                    return;
-
-                _WaterColor = value;
-                Invalidate();
-            }
-        }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-
-            var r = new RectangleF(0, WaterYLocationF, Width, Height);
-
-            using (Brush brush = new SolidBrush(_WaterColor))
-            {
-                e.Graphics.FillRectangle(brush, r);
-            }
-        }
+        #endregion
     }
 }
