@@ -76,10 +76,10 @@ namespace NorbeLio.Simulation.UI.WF
         {
             // Looked up on each raise; it is null when nobody subscribed, and then the click is
             // dropped.
-            var eh = (KeypadClickEventHandler)Events[_KeyClickEventKey];
+            var handler = (KeypadClickEventHandler)Events[_KeyClickEventKey];
 
-            if (eh != null)
-                eh(this, e);
+            if (handler != null)
+                handler(this, e);
         }
 
         private void _Button0_Click(object sender, EventArgs e)

@@ -75,22 +75,21 @@ namespace NorbeLio.Simulation.UI.WF
 
             // In the designer the ring is always drawn, so the control stays visible while being
             // laid out.
-            var displayOn = Value || DesignMode;
-            if (displayOn)
+            if (Value || DesignMode)
             {
                 var g = e.Graphics;
 
                 g.SmoothingMode = SmoothingMode.AntiAlias;
                 g.CompositingQuality = CompositingQuality.HighQuality;
 
-                int pw = 4;
-                int hpw = pw/2;
+                int penWidth = 4;
+                int halfPenWidth = penWidth/2;
                 // The pen is centred on the outline, so insetting by half its width keeps the
                 // stroke inside the control. For 23x23 this gives a rectangle at (2,2) of size
                 // 18x18, and the stroke covers pixels 0 to 22.
-                var r = new Rectangle(hpw, hpw, Width - pw - 1, Height - pw - 1);
+                var r = new Rectangle(halfPenWidth, halfPenWidth, Width - penWidth - 1, Height - penWidth - 1);
 
-                using (var pen = new Pen(Color.Magenta, pw))
+                using (var pen = new Pen(Color.Magenta, penWidth))
                 {
                     g.DrawEllipse(pen, r);
                 }
