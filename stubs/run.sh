@@ -6,8 +6,8 @@
 set -e
 cd "$(dirname "$0")/.."
 case "$1" in
-  a11013) device=a11013 program=001_MelviDorA11013ControllerConfigur/MelviDor.A11013.ControllerConfigurator ;;
-  a1103) device=a1103 program=003_MelviDorA1103Configurator/MelviDor.A1103.Configurator ;;
+  a11013) device=a11013 program=MelviDor.A11013.ControllerConfigurator/MelviDor.A11013.ControllerConfigurator ;;
+  a1103) device=a1103 program=MelviDor.A1103.Configurator/MelviDor.A1103.Configurator ;;
   calibration) device=a1103 program=examples/CellCalibration/CellCalibration ;;
   *) echo "usage: bash stubs/run.sh a11013|a1103|calibration [program arguments]" >&2; exit 2 ;;
 esac
